@@ -1,0 +1,129 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace PMDeviceAdmin
+{
+    public partial class FrmCCProperties : Form
+    {
+        /// <summary>
+        /// Both pointers are only stored and are never freed here. The caller must keep them valid
+        /// while the dialog is open.
+        /// </summary>
+        public unsafe FrmCCProperties(CDeviceList* pDeviceList, CDevice* pDevice)
+        {
+            var constructed = false;
+            try
+            {
+                this.InitializeComponent();
+                this.deviceList = pDeviceList;
+                this.parentDevice = pDevice;
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        private void DisposeComponents()
+        {
+            var container = this.components;
+            if (container != null)
+            {
+                container.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// MultiSimple lets each click toggle an item independently. SortStyle None keeps items in
+        /// the order they were added.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.buttonOK = new Button();
+            this.buttonCancel = new Button();
+            var radListControl = new Telerik.WinControls.UI.RadListControl();
+            this.radListControl1 = radListControl;
+            ((ISupportInitialize)radListControl).BeginInit();
+            base.SuspendLayout();
+            this.buttonOK.DialogResult = DialogResult.OK;
+            var location = new System.Drawing.Point(12, 370);
+            this.buttonOK.Location = location;
+            this.buttonOK.Name = "buttonOK";
+            var size = new System.Drawing.Size(75, 23);
+            this.buttonOK.Size = size;
+            this.buttonOK.TabIndex = 0;
+            this.buttonOK.Text = "OK";
+            this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonOK.Click += this.buttonOK_Click;
+            this.buttonCancel.DialogResult = DialogResult.Cancel;
+            var location2 = new System.Drawing.Point(104, 370);
+            this.buttonCancel.Location = location2;
+            this.buttonCancel.Name = "buttonCancel";
+            var size2 = new System.Drawing.Size(75, 23);
+            this.buttonCancel.Size = size2;
+            this.buttonCancel.TabIndex = 1;
+            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            radListControl.CaseSensitiveSort = true;
+            radListControl.ItemHeight = 18;
+            var location3 = new System.Drawing.Point(12, 13);
+            radListControl.Location = location3;
+            radListControl.Name = "radListControl1";
+            radListControl.SelectionMode = SelectionMode.MultiSimple;
+            var size3 = new System.Drawing.Size(287, 348);
+            radListControl.Size = size3;
+            radListControl.SortStyle = Telerik.WinControls.Enumerations.SortStyle.None;
+            radListControl.TabIndex = 2;
+            radListControl.Text = "radListControl1";
+            var scaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleDimensions = scaleDimensions;
+            this.AutoScaleMode = AutoScaleMode.Font;
+            var clientSize = new System.Drawing.Size(311, 401);
+            base.ClientSize = clientSize;
+            base.Controls.Add(radListControl);
+            base.Controls.Add(this.buttonCancel);
+            base.Controls.Add(this.buttonOK);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmCCProperties";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "CC: Messages To";
+            base.Load += this.FrmCCProperties_Load;
+            ((ISupportInitialize)radListControl).EndInit();
+            base.ResumeLayout(false);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Components are disposed first, and the finally block still calls base.Dispose(true)
+            // after the return.
+            if (disposing)
+            {
+                try
+                {
+                    this.DisposeComponents();
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            base.Dispose(false);
+        }
+
+        private unsafe CDeviceList* deviceList;
+        private unsafe CDevice* parentDevice;
+        private Button buttonOK;
+        private Button buttonCancel;
+        private Telerik.WinControls.UI.RadListControl radListControl1;
+        private Container components;
+    }
+}

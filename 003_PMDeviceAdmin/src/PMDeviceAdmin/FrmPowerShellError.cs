@@ -1,0 +1,149 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PMDeviceAdmin
+{
+    public class FrmPowerShellError : Form
+    {
+        public FrmPowerShellError()
+        {
+            // If InitializeComponent throws, base.Dispose releases the controls already created
+            // before the exception leaves.
+            var constructed = false;
+            try
+            {
+                this.InitializeComponent();
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        private void DisposeComponents()
+        {
+            var container = this.components;
+            if (container != null)
+            {
+                container.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// buttonOK is labelled Cancel and returns DialogResult.Cancel. Because it is the
+        /// AcceptButton, Enter also closes the dialog with Cancel.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ComponentResourceManager componentResourceManager =
+                new ComponentResourceManager(typeof(FrmPowerShellError));
+            this.checkBoxDoNotShow = new CheckBox();
+            this.labelMessage = new Label();
+            this.buttonOK = new Button();
+            this.buttonRetry = new Button();
+            PictureBox pictureBox = new PictureBox();
+            this.pictureBox1 = pictureBox;
+            ((ISupportInitialize)pictureBox).BeginInit();
+            base.SuspendLayout();
+            this.checkBoxDoNotShow.AutoSize = true;
+            Point location = new Point(12, 223);
+            this.checkBoxDoNotShow.Location = location;
+            this.checkBoxDoNotShow.Name = "checkBoxDoNotShow";
+            Size size = new Size(179, 17);
+            this.checkBoxDoNotShow.Size = size;
+            this.checkBoxDoNotShow.TabIndex = 0;
+            this.checkBoxDoNotShow.Text = "Do not show this message again";
+            this.checkBoxDoNotShow.UseVisualStyleBackColor = true;
+            Point location2 = new Point(86, 13);
+            this.labelMessage.Location = location2;
+            this.labelMessage.Name = "labelMessage";
+            Size size2 = new Size(450, 205);
+            this.labelMessage.Size = size2;
+            this.labelMessage.TabIndex = 1;
+            this.labelMessage.Text = "Message";
+            this.buttonOK.DialogResult = DialogResult.Cancel;
+            Point location3 = new Point(461, 221);
+            this.buttonOK.Location = location3;
+            this.buttonOK.Name = "buttonOK";
+            Size size3 = new Size(75, 23);
+            this.buttonOK.Size = size3;
+            this.buttonOK.TabIndex = 2;
+            this.buttonOK.Text = "Cancel";
+            this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonRetry.DialogResult = DialogResult.Retry;
+            Point location4 = new Point(380, 221);
+            this.buttonRetry.Location = location4;
+            this.buttonRetry.Name = "buttonRetry";
+            Size size4 = new Size(75, 23);
+            this.buttonRetry.Size = size4;
+            this.buttonRetry.TabIndex = 4;
+            this.buttonRetry.Text = "Retry";
+            this.buttonRetry.UseVisualStyleBackColor = true;
+            pictureBox.Image = (Image)componentResourceManager.GetObject("pictureBox1.Image");
+            Point location5 = new Point(12, 13);
+            pictureBox.Location = location5;
+            pictureBox.Name = "pictureBox1";
+            Size size5 = new Size(68, 60);
+            pictureBox.Size = size5;
+            pictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+            pictureBox.TabIndex = 5;
+            pictureBox.TabStop = false;
+            this.AcceptButton = this.buttonOK;
+            Size size6 = new Size(548, 248);
+            base.ClientSize = size6;
+            base.Controls.Add(pictureBox);
+            base.Controls.Add(this.buttonRetry);
+            base.Controls.Add(this.buttonOK);
+            base.Controls.Add(this.labelMessage);
+            base.Controls.Add(this.checkBoxDoNotShow);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmPowerShellError";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "PageMaster Unified Device Administrator";
+            base.Load += this.FrmPowerShellError_Load;
+            ((ISupportInitialize)pictureBox).EndInit();
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        private void FrmPowerShellError_Load(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Disposes components first. The finally block still runs after the return, so
+        /// base.Dispose(true) is called exactly once.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.DisposeComponents();
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            base.Dispose(false);
+        }
+
+        public CheckBox checkBoxDoNotShow;
+        public Label labelMessage;
+        private Button buttonOK;
+        public Button buttonRetry;
+        private PictureBox pictureBox1;
+        private Container components;
+    }
+}
