@@ -358,7 +358,7 @@ namespace PMServerAdmin
             }
             Route newRoute = new Route();
             newRoute.addressTemplate = split[0];
-            newRoute.addressTemplate.Replace("(059)", ";");
+            newRoute.addressTemplate = newRoute.addressTemplate.Replace("(059)", ";");
             newRoute.cost = Convert.ToInt32(split[1]);
             routingList.Add(newRoute);
         }
@@ -3392,8 +3392,7 @@ namespace PMServerAdmin
                 }
                 // The admin component is created on the connector's own computer by ProgID, not on
                 // the console machine.
-                Type serverAdminType = Type.GetTypeFromProgID("Component.CPMEXAdmin", computerName, false);
-                object serverAdmin = Activator.CreateInstance(serverAdminType);
+                object serverAdmin = Microsoft.VisualBasic.Interaction.CreateObject("Component.CPMEXAdmin", computerName);
                 PMEXGatewayLib.IPMEXAdmin admin = (PMEXGatewayLib.IPMEXAdmin)serverAdmin;
                 admin.RemindersRefreshPersonList();
             }
@@ -3428,8 +3427,7 @@ namespace PMServerAdmin
                 {
                     throw new System.InvalidOperationException(String.Format("The {0} service on {1} is not running.", serviceName, computerName));
                 }
-                Type clientType = Type.GetTypeFromProgID("Component.CPMEXStatus", computerName, false);
-                object clientAdmin = Activator.CreateInstance(clientType);
+                object clientAdmin = Microsoft.VisualBasic.Interaction.CreateObject("Component.CPMEXStatus", computerName);
                 PMEXGatewayLib.ICallList cl = (PMEXGatewayLib.ICallList)clientAdmin;
                 // The snapshot is taken before GetCount, and GetCall is then read by index from 0
                 // to count minus 1.

@@ -334,7 +334,7 @@ namespace PMServerAdmin
             }
             if (cx.type == 1 && cx.majorVersion == 12)
             {
-                FrmPMEX2003v12Properties form = new FrmPMEX2003v12Properties(cx);
+                FrmPMEX2007v2Properties form = new FrmPMEX2007v2Properties(cx);
                 form.ShowDialog();
             }
             if (cx.type == 1 && cx.majorVersion == 11)
@@ -354,7 +354,7 @@ namespace PMServerAdmin
             }
             if (cx.type == 4 && cx.majorVersion == 3)
             {
-                FrmPMSVv3Properties form = new FrmPMSVv3Properties(cx);
+                FrmPMSVv2Properties form = new FrmPMSVv2Properties(cx);
                 form.ShowDialog();
             }
 
@@ -582,6 +582,11 @@ namespace PMServerAdmin
                 return;
             }
             Connector cx = (Connector)this.radGridView1.CurrentRow.Tag;
+            if (cx.type == 5 && cx.majorVersion == 1)
+            {
+                FrmPMEX2013v1Properties form = new FrmPMEX2013v1Properties(cx);
+                form.ShowDialog();
+            }
             if (cx.type == 3 && cx.majorVersion == 1)
             {
                 FrmPMEX2010v1Properties form = new FrmPMEX2010v1Properties(cx);
@@ -609,7 +614,7 @@ namespace PMServerAdmin
             }
             if (cx.type == 1 && cx.majorVersion == 12)
             {
-                FrmPMEX2003v12Properties form = new FrmPMEX2003v12Properties(cx);
+                FrmPMEX2007v2Properties form = new FrmPMEX2007v2Properties(cx);
                 form.ShowDialog();
             }
             if (cx.type == 1 && cx.majorVersion == 11)
@@ -629,7 +634,7 @@ namespace PMServerAdmin
             }
             if (cx.type == 4 && cx.majorVersion == 3)
             {
-                FrmPMSVv3Properties form = new FrmPMSVv3Properties(cx);
+                FrmPMSVv2Properties form = new FrmPMSVv2Properties(cx);
                 form.ShowDialog();
             }
 

@@ -1,0 +1,52 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using PMServerAdmin;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace PageMaster.Tests
+{
+    // Layout group SV (95 controls): FrmPMSVv2Properties, also opened for SV major version 3.
+    public class PMServerAdminSVDialogTests
+    {
+        private const string ConfigKey = @"System\CurrentControlSet\Services\PageMasterSV\Configuration";
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        [Fact]
+        public void OkCopiesEditedRetriesIntoTheSVConnector()
+        {
+            // The values the installed PageMaster/sv server keeps in the registry.
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ConfigKey))
+            {
+                key.SetValue("Version", 0x300);
+            }
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ConfigKey + @"\General"))
+            {
+                key.SetValue("RetryCounter", 3);
+                key.SetValue("PrimaryServer", "localhost");
+            }
+
+            Connector connector = new Connector();
+            Assert.Equal(Connector.CONNECTOR_TYPE_SV, connector.type);
+            Assert.Equal(3, connector.majorVersion);
+
+            FrmPMSVv2Properties form = new FrmPMSVv2Properties(connector);
+            RadSpinEditor retries = Field<RadSpinEditor>(form, "radSpinEditorGeneralRetries");
+            decimal shown = -1;
+            form.Shown += (sender, e) =>
+            {
+                shown = retries.Value;
+                retries.Value = 7;
+                Field<RadButton>(form, "radButtonOK").PerformClick();
+            };
+
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.Equal(3m, shown);
+            Assert.Equal(7, connector.retries);
+            Assert.Equal("localhost", connector.primaryServer);
+        }
+    }
+}
