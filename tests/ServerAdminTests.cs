@@ -109,6 +109,7 @@ public class ServerAdminTests
             window.Close();
         };
         Application.Run(window);
+        File.Delete(layout);
         Assert.False(versionVisible);
     }
 }

@@ -30,9 +30,9 @@ namespace PMServerAdmin
             this.listViewQueue.Columns.Add("Port", 100);
             this.listViewQueue.Columns.Add("Messages", 90);
             this.listViewQueue.Columns.Add("Format", 90);
-            this.listViewQueue.SetBounds(12, 12, 496, 250);
+            this.listViewQueue.SetBounds(12, 12, 496, 240);
             this.listViewQueue.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.labelStatus.SetBounds(12, 270, 496, 20);
+            this.labelStatus.SetBounds(12, 258, 496, 34);
             this.labelStatus.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.buttonRefresh.Text = "Refresh";
             this.buttonRefresh.SetBounds(352, 297, 75, 23);
