@@ -551,6 +551,22 @@ namespace Nortalia.PageMaster
         }
 
         /// <summary>
+        /// Deletes the object from the directory. Returns 0, or the HRESULT of the failure.
+        /// </summary>
+        public int ADDelete()
+        {
+            try
+            {
+                new DirectoryEntry(ADGetLDAPPath()).DeleteTree();
+            }
+            catch (Exception ex)
+            {
+                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// Returns true if this device is a member of the group identified by the supplied distinguished name.
         /// </summary>
         /// <param name="groupDN">The distinguished name of the group of interest.</param>
@@ -1915,6 +1931,12 @@ namespace Nortalia.PageMaster
                 {
                     ADmailNickname = (string)deviceEntry.Properties["mailNickname"].Value;
                 }
+                if (string.IsNullOrEmpty(displayName))
+                {
+                    displayName = (string)deviceEntry.Properties["displayName"].Value;
+                }
+                // The assigned mail address is kept, so the following ADWrite does not delete it.
+                ADmail = (string)deviceEntry.Properties["mail"].Value;
                 PropertyValueCollection proxyAddressesCreated = deviceEntry.Properties["proxyAddresses"];
                 if (ADproxyAddresses == null)
                 {

@@ -29,11 +29,14 @@ namespace Microsoft.Exchange.Management.PowerShell
                 AddError(errors, "Cannot validate argument on parameter 'ExternalEmailAddress'. The argument is null or empty.", ErrorCategory.InvalidArgument, external);
                 return;
             }
-            // An address without a type prefix is an SMTP address.
+            // An address without a type prefix is an SMTP address; an SMTP one becomes the primary address.
             if (external.IndexOf(':') <= 0)
                 external = "SMTP:" + external;
+            string smtp = external.StartsWith("SMTP:", StringComparison.OrdinalIgnoreCase) ? external.Substring(5) : null;
+            if (smtp != null)
+                external = "SMTP:" + smtp;
             string dn;
-            DirectoryEntry entry = Create(parameters, "contact", errors, out dn);
+            DirectoryEntry entry = Create(parameters, "contact", errors, out dn, smtp);
             if (entry == null)
                 return;
             entry.Properties["targetAddress"].Value = external;
@@ -44,14 +47,15 @@ namespace Microsoft.Exchange.Management.PowerShell
         static void NewDistributionGroup(IDictionary<string, object> parameters, Collection<PSObject> output, Collection<object> errors)
         {
             string dn;
-            DirectoryEntry entry = Create(parameters, "group", errors, out dn);
+            DirectoryEntry entry = Create(parameters, "group", errors, out dn, null);
             if (entry != null)
                 Commit(entry, dn, output, errors);
         }
 
         // Prepares a new recipient in the OU (the Users container by default) with its name, alias,
-        // primary SMTP address and legacy DN; returns null after writing an error.
-        static DirectoryEntry Create(IDictionary<string, object> parameters, string schemaClassName, Collection<object> errors, out string dn)
+        // SMTP address in the directory's domain (primary unless primarySmtp is given) and legacy DN;
+        // returns null after writing an error.
+        static DirectoryEntry Create(IDictionary<string, object> parameters, string schemaClassName, Collection<object> errors, out string dn, string primarySmtp)
         {
             dn = null;
             string name = Get(parameters, "Name");
@@ -97,8 +101,8 @@ namespace Microsoft.Exchange.Management.PowerShell
             DirectoryEntry entry = new DirectoryEntry("LDAP://" + ou).Children.Add(rdn, schemaClassName);
             entry.Properties["displayName"].Value = displayName.Length > 0 ? displayName : name;
             entry.Properties["mailNickname"].Value = alias;
-            entry.Properties["mail"].Value = mail;
-            entry.Properties["proxyAddresses"].Add("SMTP:" + mail);
+            entry.Properties["mail"].Value = primarySmtp ?? mail;
+            entry.Properties["proxyAddresses"].Add(primarySmtp == null ? "SMTP:" + mail : "smtp:" + mail);
             entry.Properties["legacyExchangeDN"].Value = RecipientsDN + alias;
             return entry;
         }
