@@ -54,7 +54,6 @@ namespace PMServerAdmin
             this.radTextBoxAddress.Name = "radTextBoxAddress";
             this.radTextBoxAddress.Size = new System.Drawing.Size(290, 20);
             this.radTextBoxAddress.TabIndex = 1;
-            this.radTextBoxAddress.TextChanged += new System.EventHandler(this.radTextBoxAddress_TextChanged);
             // 
             // labelCost
             // 
@@ -76,7 +75,6 @@ namespace PMServerAdmin
             // radButtonOK
             // 
             this.radButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.radButtonOK.Enabled = false;
             this.radButtonOK.Location = new System.Drawing.Point(224, 76);
             this.radButtonOK.Name = "radButtonOK";
             this.radButtonOK.Size = new System.Drawing.Size(75, 24);
@@ -118,12 +116,6 @@ namespace PMServerAdmin
             ((System.ComponentModel.ISupportInitialize)(this.radSpinEditorCost)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radTextBoxAddress)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        private void radTextBoxAddress_TextChanged(object sender, EventArgs e)
-        {
-            // A route needs a template; the grid keeps whatever is accepted here.
-            this.radButtonOK.Enabled = this.radTextBoxAddress.Text.Trim().Length > 0;
         }
 
         protected override void Dispose(bool disposing)
