@@ -907,6 +907,50 @@ namespace Nortalia.PageMaster
 
             return (Int32)0;
         }
+
+        /// <summary>
+        /// Reloads the list: clears the devices and the database's groups, then reads the devices under
+        /// searchRoot (an LDAP path, or null for the default naming context) whose targetAddress has the
+        /// address type and, when restrictProperty is set, whose restrictProperty contains restrictKeyword.
+        /// Returns 0 or the HRESULT of the failure; a device that cannot be read is skipped.
+        /// </summary>
+        public Int32 ADLoad(String addressType, String searchRoot, String restrictProperty, String restrictKeyword)
+        {
+            this.Clear();
+            parentDatabase.groups.Clear();
+            try
+            {
+                String filter = String.Format("(targetAddress={0}:*)", EscapeLdapFilterValue(addressType));
+                if (!String.IsNullOrEmpty(restrictProperty))
+                {
+                    filter = String.Format("(&{0}({1}=*{2}))", filter, restrictProperty,
+                        String.IsNullOrEmpty(restrictKeyword) ? "" : EscapeLdapFilterValue(restrictKeyword) + "*");
+                }
+                DirectorySearcher deviceSearcher = new DirectorySearcher(filter);
+                if (!String.IsNullOrEmpty(searchRoot))
+                {
+                    deviceSearcher.SearchRoot = new DirectoryEntry(searchRoot);
+                }
+                deviceSearcher.PageSize = 1000;
+                foreach (SearchResult de in deviceSearcher.FindAll())
+                {
+                    try
+                    {
+                        Device device = new Device(parentDatabase);
+                        device.ADRead(de.Path.Substring(7), parentDatabase.groups);
+                        this.Add(device);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                return (Int32)Marshal.GetHRForException(ex);
+            }
+            return (Int32)0;
+        }
     }
 
     public class Database
@@ -918,6 +962,11 @@ namespace Nortalia.PageMaster
         public String defaultDeviceADOU = "";
         public String defaultGroupADOU = "";
         public String defaultDeviceADAddressType = "PAGE";
+
+        /// <summary>
+        /// Where the devices are kept: 4 = the directory, 5 = an OLE DB database (the registry Mode).
+        /// </summary>
+        public int databaseId = 4;
 
         /// <summary>
         /// New devices and groups default to the Users container of the domain's default naming

@@ -441,6 +441,10 @@ namespace Nortalia.PageMaster
         /// The manager of the user associated with the device, i.e. to whom the user reports.
         /// </summary>
         public string ADmanager = "";
+        /// <summary>
+        /// Why the last ADCreate failed: the Exchange command's error, or "" after a success.
+        /// </summary>
+        public string ADCreateError = "";
 
         /// <summary>
         /// Constructor.
@@ -558,6 +562,24 @@ namespace Nortalia.PageMaster
             try
             {
                 new DirectoryEntry(ADGetLDAPPath()).DeleteTree();
+            }
+            catch (Exception ex)
+            {
+                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Writes one property to the directory. Returns 0, or the HRESULT of the failure.
+        /// </summary>
+        public int ADSetProperty(string propertyName, string propertyValue)
+        {
+            try
+            {
+                DirectoryEntry deviceEntry = new DirectoryEntry(ADGetLDAPPath());
+                ADSetPropertyString(deviceEntry, propertyName, propertyValue);
+                deviceEntry.CommitChanges();
             }
             catch (Exception ex)
             {
@@ -1851,6 +1873,7 @@ namespace Nortalia.PageMaster
             Pipeline pipeline;
             int n;
 
+            ADCreateError = "";
             command = new Command("New-MailContact");
             command.Parameters.Add("Name", ADcn);
             // The packed target address is passed as the external address, so ADaddressType must
@@ -1879,6 +1902,7 @@ namespace Nortalia.PageMaster
             if (snapInException != null)
             {
                 Console.Write(snapInException.Message);
+                ADCreateError = snapInException.Message;
                 return 1;
             }
             runspace = RunspaceFactory.CreateRunspace(configuration);
@@ -1891,6 +1915,7 @@ namespace Nortalia.PageMaster
             foreach (object error in pipeline.Error.ReadToEnd())
             {
                 Console.WriteLine("Error: {0}", error.ToString());
+                ADCreateError = error.ToString();
                 return 1;
             }
 
@@ -1902,6 +1927,7 @@ namespace Nortalia.PageMaster
             {
                 if (n == 30)
                 {
+                    ADCreateError = string.Format("{0} did not appear in the directory.", ADGetDistinguishedName());
                     return 1;
                 }
                 Thread.Sleep(1000);

@@ -44,6 +44,17 @@ namespace Nortalia.PageMaster
         public string ADparentDN = null;
 
         /// <summary>
+        /// The containing group's id, or 0 for a top group (every group read from the directory).
+        /// </summary>
+        public int parentGroupId;
+
+        /// <summary>
+        /// The database's groups that are members of this group, or null while they have not been
+        /// read (ADWrite then leaves the group members in the directory as they are).
+        /// </summary>
+        public System.Collections.Generic.List<Group> memberGroups;
+
+        /// <summary>
         /// Takes the AD CN value and make sure all reserved chars are escaped per RFC2253
         /// </summary>
         /// <returns></returns>
@@ -94,6 +105,68 @@ namespace Nortalia.PageMaster
         public String ADGetLDAPPath()
         {
             return String.Format("LDAP://{0}", ADGetDistinguishedName());
+        }
+
+        /// <summary>
+        /// Deletes the object from the directory. Returns 0, or the HRESULT of the failure.
+        /// </summary>
+        public int ADDelete()
+        {
+            try
+            {
+                new DirectoryEntry(ADGetLDAPPath()).DeleteTree();
+            }
+            catch (Exception ex)
+            {
+                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Sets memberGroups to the database's groups that the directory lists as members.
+        /// </summary>
+        public void ADReadMemberGroups()
+        {
+            memberGroups = new System.Collections.Generic.List<Group>();
+            if (ADExists())
+            {
+                foreach (Object member in new DirectoryEntry(ADGetLDAPPath()).Properties["member"])
+                {
+                    Group group = parentDatabase.groups.ADFindByDN(member as String);
+                    if (group != null)
+                    {
+                        memberGroups.Add(group);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the first value of the property in the directory, or null.
+        /// </summary>
+        public string ADGetProperty(string propertyName)
+        {
+            object value = new DirectoryEntry(ADGetLDAPPath()).Properties[propertyName].Value;
+            return value is object[] ? ((object[])value)[0] as string : value as string;
+        }
+
+        /// <summary>
+        /// Writes one property to the directory. Returns 0, or the HRESULT of the failure.
+        /// </summary>
+        public int ADSetProperty(string propertyName, string propertyValue)
+        {
+            try
+            {
+                DirectoryEntry groupEntry = new DirectoryEntry(ADGetLDAPPath());
+                ADSetPropertyString(groupEntry, propertyName, propertyValue);
+                groupEntry.CommitChanges();
+            }
+            catch (Exception ex)
+            {
+                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -417,6 +490,24 @@ namespace Nortalia.PageMaster
                 if (device.ADGetDistinguishedName().Length > 0)
                 {
                     groupEntry.Properties["member"].Add(device.ADGetDistinguishedName());
+                }
+            }
+
+            // Member groups are synchronised the same way, once they have been read.
+            if (memberGroups != null)
+            {
+                Object[] existingMembers = new Object[groupEntry.Properties["member"].Count];
+                groupEntry.Properties["member"].CopyTo(existingMembers, 0);
+                foreach (Object ldapMemberEntry in existingMembers)
+                {
+                    if (parentDatabase.groups.ADFindByDN(ldapMemberEntry as String) != null)
+                    {
+                        groupEntry.Properties["member"].Remove(ldapMemberEntry);
+                    }
+                }
+                foreach (Group group in memberGroups)
+                {
+                    groupEntry.Properties["member"].Add(group.ADGetDistinguishedName());
                 }
             }
 

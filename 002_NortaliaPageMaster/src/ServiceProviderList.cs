@@ -285,6 +285,7 @@ namespace Nortalia.PageMaster
                         Add(service);
                     }
                 }
+                file.Close();
 
             }
 
@@ -308,6 +309,47 @@ namespace Nortalia.PageMaster
 
             // Everything is good so return "no-error" result.
             return (0);
+        }
+
+        /// <summary>
+        /// Writes every provider to \\serverName\PageMasterEX\Services.dat as the version 3 records that
+        /// ADLoadList reads. Returns 0, or the HRESULT of the failure.
+        /// </summary>
+        public int ADSaveList(string serverName)
+        {
+            try
+            {
+                using (BinaryWriter file = new BinaryWriter(File.Create(string.Format(@"\\{0}\PageMasterEX\Services.dat", serverName))))
+                {
+                    foreach (ServiceProvider service in this)
+                    {
+                        file.Write((short)3);
+                        file.Write(service.legacyEXPagesPerCall);
+                        WriteField(file, service.legacyEXNumericPINDelay, service.legacyEXNumericSeparator, service.legacyEXAlphaPassword);
+                        file.Write(service.legacyEXMaxLength);
+                        WriteField(file, service.displayName, service.legacyEXAlphaBaudRate, service.legacyEXNumericDelay, service.legacyEXServiceType, service.address);
+                        file.Write(service.legacyEXCode);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Writes each value as a length (NUL included) and its ASCII bytes with a closing NUL.
+        /// </summary>
+        private static void WriteField(BinaryWriter file, params string[] values)
+        {
+            foreach (string value in values)
+            {
+                byte[] bytes = Encoding.ASCII.GetBytes((value ?? "") + "\0");
+                file.Write((short)bytes.Length);
+                file.Write(bytes);
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Nortalia.PageMaster;
 
 /// <summary>
 /// ToString returns displayName for display. initialCheckedState keeps the checked state given at
@@ -6,7 +7,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 public class DeviceMemberListItem
 {
-    public unsafe DeviceMemberListItem(string name, CDevice* device, [MarshalAs(UnmanagedType.U1)] bool @checked)
+    public DeviceMemberListItem(string name, Device device, [MarshalAs(UnmanagedType.U1)] bool @checked)
     {
         displayName = name;
         pDevice = device;
@@ -19,6 +20,6 @@ public class DeviceMemberListItem
     }
 
     public string displayName;
-    public unsafe CDevice* pDevice;
+    public Device pDevice;
     public bool initialCheckedState;
 }

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Nortalia.PageMaster;
 
 /// <summary>
 /// ToString returns displayName, which a list shows as the item's text. initialCheckedState keeps
@@ -6,7 +7,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 public class GroupMemberListItem
 {
-    public unsafe GroupMemberListItem(string name, CGroup* group, [MarshalAs(UnmanagedType.U1)] bool @checked)
+    public GroupMemberListItem(string name, Group group, [MarshalAs(UnmanagedType.U1)] bool @checked)
     {
         displayName = name;
         pGroup = group;
@@ -19,6 +20,6 @@ public class GroupMemberListItem
     }
 
     public string displayName;
-    public unsafe CGroup* pGroup;
+    public Group pGroup;
     public bool initialCheckedState;
 }

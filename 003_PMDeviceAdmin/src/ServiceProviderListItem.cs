@@ -1,9 +1,11 @@
+using Nortalia.PageMaster;
+
 /// <summary>
 /// Pairs display text with a provider pointer. ToString supplies the text that is shown.
 /// </summary>
-public unsafe class ServiceProviderListItem
+public class ServiceProviderListItem
 {
-    public unsafe ServiceProviderListItem(string name, CServiceProvider* serviceProvider)
+    public ServiceProviderListItem(string name, ServiceProvider serviceProvider)
     {
         displayName = name;
         pServiceProvider = serviceProvider;
@@ -15,5 +17,5 @@ public unsafe class ServiceProviderListItem
     }
 
     public string displayName;
-    public unsafe CServiceProvider* pServiceProvider;
+    public ServiceProvider pServiceProvider;
 }

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using Nortalia.PageMaster;
 
 namespace PMDeviceAdmin
 {
@@ -9,7 +10,7 @@ namespace PMDeviceAdmin
         /// Both pointers are only stored and are never freed here. The caller must keep them valid
         /// while the dialog is open.
         /// </summary>
-        public unsafe FrmCCProperties(CDeviceList* pDeviceList, CDevice* pDevice)
+        public FrmCCProperties(Database pDeviceList, Device pDevice)
         {
             var constructed = false;
             try
@@ -119,8 +120,52 @@ namespace PMDeviceAdmin
             base.Dispose(false);
         }
 
-        private unsafe CDeviceList* deviceList;
-        private unsafe CDevice* parentDevice;
+        /// <summary>
+        /// Lists every other device by name; the devices that the device's messages are copied to
+        /// are selected (checked).
+        /// </summary>
+        private void FrmCCProperties_Load(object sender, System.EventArgs e)
+        {
+            System.Collections.Generic.List<Device> devices = new System.Collections.Generic.List<Device>(this.deviceList.devices);
+            devices.Sort((a, b) => string.Compare(a.displayName, b.displayName, System.StringComparison.CurrentCultureIgnoreCase));
+            foreach (Device device in devices)
+            {
+                if (device != this.parentDevice)
+                {
+                    DeviceMemberListItem item = new DeviceMemberListItem(device.displayName, device, this.parentDevice.forwardingAddresses.Contains(device.guid));
+                    Telerik.WinControls.UI.RadListDataItem listItem = new Telerik.WinControls.UI.RadListDataItem(item.displayName, item);
+                    this.radListControl1.Items.Add(listItem);
+                    if (item.initialCheckedState)
+                    {
+                        this.radListControl1.SelectedItems.Add(listItem);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the changes to the device's forwarding (CC) list; GUIDs of devices that are not
+        /// listed stay in it.
+        /// </summary>
+        private void buttonOK_Click(object sender, System.EventArgs e)
+        {
+            foreach (Telerik.WinControls.UI.RadListDataItem listItem in this.radListControl1.Items)
+            {
+                DeviceMemberListItem item = (DeviceMemberListItem)listItem.Value;
+                bool isChecked = this.radListControl1.SelectedItems.Contains(listItem);
+                if (isChecked && !item.initialCheckedState)
+                {
+                    this.parentDevice.forwardingAddresses.Add(item.pDevice.guid);
+                }
+                else if (!isChecked && item.initialCheckedState)
+                {
+                    this.parentDevice.forwardingAddresses.Remove(item.pDevice.guid);
+                }
+            }
+        }
+
+        private Database deviceList;
+        private Device parentDevice;
         private Button buttonOK;
         private Button buttonCancel;
         private Telerik.WinControls.UI.RadListControl radListControl1;

@@ -8,19 +8,20 @@ namespace PMDeviceAdmin
 	using System.Windows.Forms;
 	using Telerik.WinControls.Enumerations;
 	using Telerik.WinControls.UI;
+	using Nortalia.PageMaster;
 
 	public partial class FrmGroupProperties : Form
 	{
 		/// <summary>
 		/// Raw native pointer, held unmanaged; disposal here never frees it.
 		/// </summary>
-		private unsafe CGroup* m_pGroup;
+		private Group m_pGroup;
 
 		private RadListControl radListControlGroups;
 
 		private RadListControl radListControlDevices;
 
-		private unsafe CDeviceList* m_pDeviceList;
+		private Database m_pDeviceList;
 
 		private Label label2;
 
@@ -43,6 +44,153 @@ namespace PMDeviceAdmin
 		private Label labelContainerName;
 
 		private Container components;
+
+		/// <summary>
+		/// A group with no directory name yet (no CN and container) is new: its container is chosen
+		/// from DefaultGroupContainer. A group that GroupRestrict excludes is shown read-only.
+		/// </summary>
+		public FrmGroupProperties(Group pGroup, Database pDeviceList)
+		{
+			this.InitializeComponent();
+			// OK closes the dialog itself once the checks pass (Mono closes a modal form as soon as
+			// the button sets its result, before the checks could keep it open).
+			this.buttonOK.DialogResult = DialogResult.None;
+			this.m_pGroup = pGroup;
+			this.m_pDeviceList = pDeviceList;
+			this.textBoxName.Text = pGroup.displayName;
+			bool isNew = pGroup.ADGetDistinguishedName().Length == 0;
+			this.comboBoxContainerList.Visible = isNew;
+			this.labelContainerName.Visible = !isNew;
+			if (isNew)
+			{
+				foreach (string container in Native.GetOptionsPreference("DefaultGroupContainer").Split(new string[] { ";;" }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					this.comboBoxContainerList.Items.Add(container);
+				}
+				if (this.comboBoxContainerList.Items.Count == 0 && !string.IsNullOrEmpty(pDeviceList.defaultGroupADOU))
+				{
+					this.comboBoxContainerList.Items.Add(pDeviceList.defaultGroupADOU);
+				}
+				if (this.comboBoxContainerList.Items.Count > 0)
+				{
+					this.comboBoxContainerList.SelectedIndex = 0;
+				}
+			}
+			else
+			{
+				this.labelContainerName.Text = pGroup.ADparentDN;
+			}
+
+			// Checked (selected) items are the members; each item remembers its first state.
+			System.Collections.Generic.List<Device> devices = new System.Collections.Generic.List<Device>(pDeviceList.devices);
+			devices.Sort((a, b) => string.Compare(a.displayName, b.displayName, StringComparison.CurrentCultureIgnoreCase));
+			foreach (Device device in devices)
+			{
+				this.addMember(this.radListControlDevices, new DeviceMemberListItem(device.displayName, device, pGroup.Contains(device)), pGroup.Contains(device));
+			}
+			if (pGroup.memberGroups == null)
+			{
+				pGroup.ADReadMemberGroups();
+			}
+			foreach (Group group in pDeviceList.groups)
+			{
+				if (group != pGroup)
+				{
+					this.addMember(this.radListControlGroups, new GroupMemberListItem(group.displayName, group, pGroup.memberGroups.Contains(group)), pGroup.memberGroups.Contains(group));
+				}
+			}
+
+			if (Native.IsGroupRestricted(pGroup))
+			{
+				this.Text = "Group Properties (read-only)";
+				this.textBoxName.ReadOnly = true;
+				this.radListControlDevices.Enabled = false;
+				this.radListControlGroups.Enabled = false;
+				this.buttonOK.Enabled = false;
+			}
+		}
+
+		private void addMember(RadListControl list, object member, bool isMember)
+		{
+			RadListDataItem item = new RadListDataItem(member.ToString(), member);
+			list.Items.Add(item);
+			if (isMember)
+			{
+				list.SelectedItems.Add(item);
+			}
+		}
+
+		/// <summary>
+		/// Checks the name (given, and no other group's) and, for a new group, that the container has
+		/// no object of that name; a failed check keeps the dialog open. Then writes the name and the
+		/// changed memberships into the group; the caller writes the group to the database.
+		/// </summary>
+		private void buttonOK_Click(object sender, EventArgs e)
+		{
+			string name = this.textBoxName.Text.Trim();
+			string error = null;
+			if (name.Length == 0)
+			{
+				error = "Type a name for the group.";
+			}
+			else if (this.m_pDeviceList.groups.Exists(g => g != this.m_pGroup && string.Equals(g.displayName, name, StringComparison.CurrentCultureIgnoreCase)))
+			{
+				error = "A group named \"" + name + "\" already exists.";
+			}
+			else if (this.comboBoxContainerList.Visible)
+			{
+				this.m_pGroup.ADcn = name;
+				this.m_pGroup.ADparentDN = this.comboBoxContainerList.SelectedItem as string;
+				if (string.IsNullOrEmpty(this.m_pGroup.ADparentDN))
+				{
+					error = "Choose a container for the group.";
+				}
+				else if (this.m_pGroup.ADExists())
+				{
+					error = "An object named \"" + name + "\" already exists in " + this.m_pGroup.ADparentDN + ".";
+				}
+				if (error != null)
+				{
+					this.m_pGroup.ADcn = null;
+					this.m_pGroup.ADparentDN = null;
+				}
+			}
+			if (error != null)
+			{
+				MessageBox.Show(this, error, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+
+			this.m_pGroup.displayName = name;
+			foreach (RadListDataItem item in this.radListControlDevices.Items)
+			{
+				DeviceMemberListItem member = (DeviceMemberListItem)item.Value;
+				bool isChecked = this.radListControlDevices.SelectedItems.Contains(item);
+				if (isChecked && !member.initialCheckedState)
+				{
+					this.m_pGroup.AddDevice(member.pDevice);
+				}
+				else if (!isChecked && member.initialCheckedState)
+				{
+					this.m_pGroup.Remove(member.pDevice);
+					member.pDevice.groupMembership.Remove(this.m_pGroup);
+				}
+			}
+			foreach (RadListDataItem item in this.radListControlGroups.Items)
+			{
+				GroupMemberListItem member = (GroupMemberListItem)item.Value;
+				bool isChecked = this.radListControlGroups.SelectedItems.Contains(item);
+				if (isChecked && !member.initialCheckedState)
+				{
+					this.m_pGroup.memberGroups.Add(member.pGroup);
+				}
+				else if (!isChecked && member.initialCheckedState)
+				{
+					this.m_pGroup.memberGroups.Remove(member.pGroup);
+				}
+			}
+			this.DialogResult = DialogResult.OK;
+		}
 
 		private void DisposeComponents()
 		{

@@ -119,6 +119,28 @@ namespace PMDeviceAdmin
         }
 
         /// <summary>
+        /// Shows the Exchange command's error and returns true when Retry is chosen. Once "Do not
+        /// show this message again" was checked, later errors are not shown for the rest of the
+        /// session and count as Cancel.
+        /// </summary>
+        public static bool ShowRetry(IWin32Window owner, string message)
+        {
+            if (doNotShow)
+            {
+                return false;
+            }
+            using (FrmPowerShellError form = new FrmPowerShellError())
+            {
+                form.labelMessage.Text = message;
+                DialogResult result = form.ShowDialog(owner);
+                doNotShow = form.checkBoxDoNotShow.Checked;
+                return result == DialogResult.Retry;
+            }
+        }
+
+        private static bool doNotShow;
+
+        /// <summary>
         /// Disposes components first. The finally block still runs after the return, so
         /// base.Dispose(true) is called exactly once.
         /// </summary>

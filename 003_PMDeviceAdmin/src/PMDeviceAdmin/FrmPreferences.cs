@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Microsoft.Win32;
+using System.DirectoryServices;
 
 namespace PMDeviceAdmin
 {
@@ -1192,6 +1193,75 @@ namespace PMDeviceAdmin
 				Help.ShowHelp(this, Application.StartupPath + @"\PMDeviceAdmin.chm", HelpNavigator.Topic, "Database_Tab_(Preferences).htm");
 			if (this.tabControl1.SelectedTab == this.tabPageExchangeOptions)
 				Help.ShowHelp(this, Application.StartupPath + @"\PMDeviceAdmin.chm", HelpNavigator.Topic, "Exchange_Options_Tab_(Preferences).htm");
+		}
+
+		/// <summary>
+		/// Fills the administrative group list with the names of the Exchange administrative groups
+		/// in the directory's configuration partition. Without a directory the list stays empty.
+		/// </summary>
+		private void FillAdministrativeGroupsList()
+		{
+			try
+			{
+				DirectoryEntry rootDSE = new DirectoryEntry("LDAP://RootDSE");
+				DirectorySearcher searcher = new DirectorySearcher("(objectClass=msExchAdminGroup)");
+				searcher.SearchRoot = new DirectoryEntry("LDAP://" + rootDSE.Properties["configurationNamingContext"].Value.ToString());
+				searcher.PageSize = 1000;
+				foreach (SearchResult result in searcher.FindAll())
+				{
+					comboBoxAdminGroup.Items.Add(result.Properties["cn"][0].ToString());
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Shows what SetExchangeOptionsSettings saved. With nothing saved, the first stamp property
+		/// of each list is selected, so that OK always has one to save.
+		/// </summary>
+		private void GetExchangeOptionsSettings()
+		{
+			using (RegistryKey RootKey = Registry.CurrentUser.OpenSubKey(@"Software\Nortalia\PageMaster Unified Device Administrator\Preferences\Options"))
+			{
+				comboBoxAdminGroup.SelectedItem = GetOption(RootKey, "DefaultAdminGroup");
+				textBoxDeviceStampKeyword.Text = GetOption(RootKey, "StampValue");
+				textBoxGroupStampKeyword.Text = GetOption(RootKey, "GroupStampValue");
+				comboBoxDeviceStampProperty.SelectedIndex = Math.Max(0, Array.IndexOf(deviceStampPropertiesADName, GetOption(RootKey, "StampProperty")));
+				comboBoxGroupStampProperty.SelectedIndex = Math.Max(0, Array.IndexOf(groupStampPropertiesADName, GetOption(RootKey, "GroupStampProperty")));
+				listBoxDeviceContainers.Items.AddRange(GetOption(RootKey, "DefaultContainer").Split(new string[] { ";;" }, StringSplitOptions.RemoveEmptyEntries));
+				listBoxGroupContainers.Items.AddRange(GetOption(RootKey, "DefaultGroupContainer").Split(new string[] { ";;" }, StringSplitOptions.RemoveEmptyEntries));
+			}
+			OnChangeDeviceContainerSelection();
+			OnChangeGroupContainerSelection();
+		}
+
+		private static string GetOption(RegistryKey RootKey, string name)
+		{
+			return RootKey != null ? Convert.ToString(RootKey.GetValue(name, "")) : "";
+		}
+
+		/// <summary>
+		/// Shows what SetDatabaseSettings saved, or where nothing is saved the values the device list
+		/// is loaded with, then enables the controls of the mode.
+		/// </summary>
+		private void GetDatabaseSettings()
+		{
+			radioButtonOLEDB.Checked = Native.GetDatabasePreference("Mode") == "5";
+			radioButtonAD.Checked = !radioButtonOLEDB.Checked;
+			textBoxADAddressType.Text = Native.GetDatabasePreference("AddressType");
+			textBoxADPrimaryServer.Text = Native.GetDatabasePreference("PrimaryServer");
+			textBoxADRoot.Text = Native.GetDatabasePreference("ADRoot");
+			checkBoxADRestrictDevices.Checked = Native.GetDatabasePreference("Restrict") == "1";
+			textBoxADRestrictDevicesKeywords.Text = Native.GetDatabasePreference("RestrictKeyword");
+			comboBoxADRestrictDevicesProperty.SelectedIndex = Math.Max(0, Array.IndexOf(devicePropertiesADName, Native.GetDatabasePreference("RestrictProperty")));
+			checkBoxADRestrictGroups.Checked = Native.GetDatabasePreference("GroupRestrict") == "1";
+			textBoxADRestrictGroupsKeywords.Text = Native.GetDatabasePreference("GroupRestrictKeyword");
+			comboBoxADRestrictGroupsProperty.SelectedIndex = Math.Max(0, Array.IndexOf(groupPropertiesADName, Native.GetDatabasePreference("GroupRestrictProperty")));
+			textBoxOLEDBConnectionString.Text = Native.GetDatabasePreference("ConnectionString");
+			textBoxRefreshInterval.Text = Native.GetDatabasePreference("UpdateInterval");
+			OnChangeDatabaseMode();
 		}
 	}
 }
