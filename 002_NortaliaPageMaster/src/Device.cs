@@ -91,6 +91,11 @@ namespace Nortalia.PageMaster
         public Database parentDatabase;
 
         /// <summary>
+        /// Set when the device has changes that are not yet written to the directory.
+        /// </summary>
+        public bool changed;
+
+        /// <summary>
         /// The GUID of the device, assigned on creation of an instance of the Device class.
         /// </summary>
         public Guid guid = Guid.NewGuid();

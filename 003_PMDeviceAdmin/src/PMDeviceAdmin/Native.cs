@@ -98,10 +98,15 @@ namespace PMDeviceAdmin
 
 		public static void SaveDeviceList(Database list)
 		{
+			// Groups are written as they are edited, and the directory drops a deleted object from
+			// every group itself; only the devices marked changed are written here.
 			if (list.databaseId == 4)
 			{
-				list.devices.ADSave();
-				list.groups.ADSave();
+				foreach (Device device in list.devices.FindAll(d => d.changed))
+				{
+					device.ADWrite();
+					device.changed = false;
+				}
 			}
 		}
 
@@ -159,7 +164,7 @@ namespace PMDeviceAdmin
 			}
 			foreach (Device other in list.devices)
 			{
-				other.forwardingAddresses.Remove(device.guid);
+				other.changed |= other.forwardingAddresses.Remove(device.guid);
 			}
 			list.devices.Remove(device);
 		}
@@ -192,6 +197,7 @@ namespace PMDeviceAdmin
 				{
 					device.serviceProviderGUID = Guid.Empty;
 					device.legacyServiceProviderName = "<None>";
+					device.changed = true;
 				}
 			}
 		}
@@ -217,6 +223,7 @@ namespace PMDeviceAdmin
 				if (device.serviceProviderGUID == serviceProvider.guid)
 				{
 					device.legacyServiceProviderName = serviceProvider.displayName;
+					device.changed = true;
 				}
 			}
 		}
