@@ -1,117 +1,25 @@
 using System;
-using System.Collections.Generic;
 using System.DirectoryServices;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Nortalia.PageMaster;
 using PMDeviceAdmin;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 namespace PageMaster.Tests
 {
     // New, edit, delete and CC of devices in the Unified Device Administrator, against the directory
     // stand-in (stubs/ldap/start). The devices are made in the test and removed again; the user's
     // saved preferences are put back after each test.
-    public class PMDeviceAdminDeviceTests : IDisposable
+    public class PMDeviceAdminDeviceTests : DeviceAdminTest
     {
-        private const string PreferencesKey = @"Software\Nortalia\PageMaster Unified Device Administrator\Preferences";
-        private const string DevicesOU = "OU=Devices,DC=pagemaster,DC=test";
-        private static readonly string[] keys = { PreferencesKey, PreferencesKey + @"\Database", PreferencesKey + @"\Options" };
-        private readonly Dictionary<string, Dictionary<string, object>> saved = new Dictionary<string, Dictionary<string, object>>();
-        private Exception dialogFailure;
-
-        public PMDeviceAdminDeviceTests()
-        {
-            foreach (string name in keys)
-            {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(name))
-                {
-                    if (key != null)
-                    {
-                        saved[name] = key.GetValueNames().ToDictionary(value => value, value => key.GetValue(value));
-                    }
-                }
-            }
-            Registry.CurrentUser.DeleteSubKeyTree(PreferencesKey, false);
-        }
-
-        public void Dispose()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(PreferencesKey, false);
-            foreach (KeyValuePair<string, Dictionary<string, object>> entry in saved)
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(entry.Key))
-                {
-                    foreach (KeyValuePair<string, object> value in entry.Value)
-                    {
-                        key.SetValue(value.Key, value.Value);
-                    }
-                }
-            }
-        }
-
         private static void SetOptions(string defaultContainer)
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(PreferencesKey + @"\Options"))
-            {
-                key.SetValue("DefaultContainer", defaultContainer + ";;CN=Users,DC=pagemaster,DC=test");
-                key.SetValue("StampProperty", "extensionAttribute5");
-                key.SetValue("StampValue", "stamped by test");
-            }
-        }
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        private static void Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
-        // Runs the action on the next form of type T other than the main window that is shown (a
-        // modal dialog the code opens).
-        private void Answer<T>(Action<T> action) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !(f is FrmMainWindow));
-                if (form != null)
-                {
-                    timer.Dispose();
-                    try { action(form); }
-                    catch (Exception ex) { dialogFailure = ex; form.Close(); }
-                }
-            };
-            timer.Start();
-        }
-
-        // Shows the main window and runs the user's steps in it once it is on screen.
-        private void RunWindow(Action<FrmMainWindow> steps)
-        {
-            FrmMainWindow window = new FrmMainWindow();
-            Exception failure = null;
-            window.Shown += delegate
-            {
-                try { steps(window); }
-                catch (Exception ex) { failure = ex; }
-                window.Close();
-            };
-            Application.Run(window);
-            if (dialogFailure != null || failure != null)
-            {
-                throw dialogFailure ?? failure;
-            }
-        }
-
-        private static string[] Rows(FrmMainWindow window) =>
-            Field<RadGridView>(window, "radGridView1").Rows.Select(r => Convert.ToString(r.Cells["NameColumn"].Value)).ToArray();
-
-        private static void SelectRow(FrmMainWindow window, string name)
-        {
-            RadGridView grid = Field<RadGridView>(window, "radGridView1");
-            grid.CurrentRow = grid.Rows.First(r => Convert.ToString(r.Cells["NameColumn"].Value) == name);
+            SetPreference("Options", "DefaultContainer", defaultContainer + ";;CN=Users,DC=pagemaster,DC=test");
+            SetPreference("Options", "StampProperty", "extensionAttribute5");
+            SetPreference("Options", "StampValue", "stamped by test");
         }
 
         private static object Attribute(string dn, string name) => new DirectoryEntry("LDAP://" + dn).Properties[name].Value;
@@ -132,7 +40,7 @@ namespace PageMaster.Tests
                     providers.SelectedItem = providers.Items.Cast<ServiceProviderListItem>().First(p => p.displayName == "Metro Paging");
                     Field<Button>(form, "buttonOK").PerformClick();
                 });
-                Call(window, "radMenuItemEditNewDevice_Click", window, EventArgs.Empty);
+                Call(window, "radMenuItemEditNewDevice_Click");
                 Assert.Equal("Issue 11", Attribute(dn, "department"));
                 Assert.Equal("stamped by test", Attribute(dn, "extensionAttribute5"));
                 Assert.StartsWith("PAGE:A//7011/", (string)Attribute(dn, "targetAddress"));
@@ -146,16 +54,16 @@ namespace PageMaster.Tests
                     Field<CheckBox[]>(form, "checkBoxWeekendHours")[0].Checked = false;
                     Field<Button>(form, "buttonOK").PerformClick();
                 });
-                Call(window, "radButtonElementEditEdit_Click", window, EventArgs.Empty);
+                Call(window, "radButtonElementEditEdit_Click");
                 Assert.Equal("Device Test 11 Edited", Attribute(dn, "displayName"));
                 Assert.Equal("+1 555 0711", Attribute(dn, "pager"));
                 Assert.EndsWith("/ffffff/fffffe", (string)Attribute(dn, "targetAddress"));
 
-                Call(window, "radButtonViewDatabaseRefresh_Click", window, EventArgs.Empty);
+                Call(window, "radButtonViewDatabaseRefresh_Click");
                 Assert.Contains("Device Test 11 Edited", Rows(window));
 
                 SelectRow(window, "Device Test 11 Edited");
-                Call(window, "radDropDownButtonEditDelete_Click", window, EventArgs.Empty);
+                Call(window, "radDropDownButtonEditDelete_Click");
             });
             Assert.False(DirectoryEntry.Exists("LDAP://" + dn));
         }
@@ -222,7 +130,7 @@ namespace PageMaster.Tests
                     });
                     Field<Button>(form, "buttonOK").PerformClick();
                 });
-                Call(window, "radMenuItemEditNewDevice_Click", window, EventArgs.Empty);
+                Call(window, "radMenuItemEditNewDevice_Click");
                 Assert.DoesNotContain("Error Test 11", Rows(window));
             });
             Assert.Contains("'OU=Missing,DC=pagemaster,DC=test' couldn't be found", message);

@@ -1,145 +1,28 @@
 using System;
-using System.Collections.Generic;
 using System.DirectoryServices;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Nortalia.PageMaster;
 using PMDeviceAdmin;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 namespace PageMaster.Tests
 {
     // New, edit and delete of groups and service providers in the Unified Device Administrator, against
     // the directory stand-in (stubs/ldap/start). What a test makes it removes; the user's saved
     // preferences are put back after each test.
-    public class PMDeviceAdminGroupTests : IDisposable
+    public class PMDeviceAdminGroupTests : DeviceAdminTest
     {
-        private const string PreferencesKey = @"Software\Nortalia\PageMaster Unified Device Administrator\Preferences";
-        private const string DevicesOU = "OU=Devices,DC=pagemaster,DC=test";
-        private static readonly string[] keys = { PreferencesKey, PreferencesKey + @"\Database", PreferencesKey + @"\Options" };
-        private readonly Dictionary<string, Dictionary<string, object>> saved = new Dictionary<string, Dictionary<string, object>>();
-        private Exception dialogFailure;
-
-        public PMDeviceAdminGroupTests()
-        {
-            foreach (string name in keys)
-            {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(name))
-                {
-                    if (key != null)
-                    {
-                        saved[name] = key.GetValueNames().ToDictionary(value => value, value => key.GetValue(value));
-                    }
-                }
-            }
-            Registry.CurrentUser.DeleteSubKeyTree(PreferencesKey, false);
-        }
-
-        public void Dispose()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(PreferencesKey, false);
-            foreach (KeyValuePair<string, Dictionary<string, object>> entry in saved)
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(entry.Key))
-                {
-                    foreach (KeyValuePair<string, object> value in entry.Value)
-                    {
-                        key.SetValue(value.Key, value.Value);
-                    }
-                }
-            }
-        }
-
-        private static void SetPreference(string key, string name, string value)
-        {
-            using (RegistryKey opened = Registry.CurrentUser.CreateSubKey(PreferencesKey + @"\" + key))
-            {
-                opened.SetValue(name, value);
-            }
-        }
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        private static void Call(object form, string method) =>
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
-        // Runs the action on the next shown dialog of type T (a modal form the code opens); as Form, on
-        // the next message box (a form that is not the program's).
-        private void Answer<T>(Action<T> action) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !(f is FrmMainWindow)
-                    && (typeof(T) != typeof(Form) || f.GetType().Assembly != typeof(FrmMainWindow).Assembly));
-                if (form != null)
-                {
-                    timer.Dispose();
-                    try { action(form); }
-                    catch (Exception ex) { dialogFailure = ex; form.Close(); }
-                }
-            };
-            timer.Start();
-        }
-
-        // Shows the form modally and runs the steps once it is on screen.
-        private DialogResult ShowAndDo(Form form, Action steps)
-        {
-            form.Shown += delegate
-            {
-                try { steps(); }
-                catch (Exception ex) { dialogFailure = ex; form.Close(); }
-            };
-            DialogResult result = form.ShowDialog();
-            if (dialogFailure != null)
-            {
-                throw dialogFailure;
-            }
-            return result;
-        }
-
-        // Shows the main window in the group view and runs the steps in it once it is on screen.
-        private void RunWindow(Action<FrmMainWindow> steps)
-        {
-            FrmMainWindow window = new FrmMainWindow();
-            Exception failure = null;
-            window.Shown += delegate
-            {
-                try
-                {
-                    Field<RadToggleButtonElement>(window, "radToggleButtonViewGroup").ToggleState = ToggleState.On;
-                    steps(window);
-                }
-                catch (Exception ex) { failure = ex; }
-                window.Close();
-            };
-            Application.Run(window);
-            if (dialogFailure != null || failure != null)
-            {
-                throw dialogFailure ?? failure;
-            }
-        }
-
         // Checks (selects) or clears the list item with the text.
         private static void Check(Form form, string list, string text, bool on)
         {
             RadListControl control = Field<RadListControl>(form, list);
             control.SetSelected(control.Items.IndexOf(control.Items.First(item => item.Text == text)), on);
-        }
-
-        private static string[] Rows(FrmMainWindow window) =>
-            Field<RadGridView>(window, "radGridView1").Rows.Select(r => Convert.ToString(r.Cells["NameColumn"].Value)).ToArray();
-
-        private static void SelectRow(FrmMainWindow window, string name)
-        {
-            RadGridView grid = Field<RadGridView>(window, "radGridView1");
-            grid.CurrentRow = grid.Rows.First(r => Convert.ToString(r.Cells["NameColumn"].Value) == name);
         }
 
         private static string[] Values(string dn, string name) =>
@@ -157,6 +40,7 @@ namespace PageMaster.Tests
             {
                 RunWindow(window =>
                 {
+                    Field<RadToggleButtonElement>(window, "radToggleButtonViewGroup").ToggleState = ToggleState.On;
                     Answer<FrmGroupProperties>(form =>
                     {
                         Assert.Equal(DevicesOU, form.comboBoxContainerList.SelectedItem);

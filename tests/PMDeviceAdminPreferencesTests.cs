@@ -1,73 +1,16 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Nortalia.PageMaster;
 using PMDeviceAdmin;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 namespace PageMaster.Tests
 {
     // Configure > Preferences and Configure > Password of the Unified Device Administrator, with the
     // directory stand-in running. The user's saved preferences are put back after each test.
-    public class PMDeviceAdminPreferencesTests : IDisposable
+    public class PMDeviceAdminPreferencesTests : DeviceAdminTest
     {
-        private const string PreferencesKey = @"Software\Nortalia\PageMaster Unified Device Administrator\Preferences";
-        private static readonly string[] keys = { PreferencesKey, PreferencesKey + @"\Database", PreferencesKey + @"\Options" };
-        private readonly Dictionary<string, Dictionary<string, object>> saved = new Dictionary<string, Dictionary<string, object>>();
-
-        public PMDeviceAdminPreferencesTests()
-        {
-            foreach (string name in keys)
-            {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(name))
-                {
-                    if (key != null)
-                    {
-                        saved[name] = key.GetValueNames().ToDictionary(value => value, value => key.GetValue(value));
-                    }
-                }
-            }
-            Registry.CurrentUser.DeleteSubKeyTree(PreferencesKey, false);
-        }
-
-        public void Dispose()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(PreferencesKey, false);
-            foreach (KeyValuePair<string, Dictionary<string, object>> entry in saved)
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(entry.Key))
-                {
-                    foreach (KeyValuePair<string, object> value in entry.Value)
-                    {
-                        key.SetValue(value.Key, value.Value);
-                    }
-                }
-            }
-        }
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        // Shows the form modally and runs the user's actions once it is on screen.
-        private static DialogResult ShowAndDo(Form form, Action actions)
-        {
-            Exception failure = null;
-            form.Shown += (sender, e) =>
-            {
-                try { actions(); }
-                catch (Exception ex) { failure = ex; form.Close(); }
-            };
-            DialogResult result = form.ShowDialog();
-            if (failure != null)
-            {
-                throw failure;
-            }
-            return result;
-        }
-
         [Fact]
         public void PreferencesSavedWithOkShowInTheNextDialog()
         {

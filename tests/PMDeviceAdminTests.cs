@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Win32;
 using Nortalia.PageMaster;
@@ -10,35 +9,10 @@ namespace PageMaster.Tests
 {
     // The Unified Device Administrator's load, with the directory stand-in and its providers share
     // (stubs/ldap/start). The saved database preferences are put back after each test.
-    public class PMDeviceAdminTests : IDisposable
+    public class PMDeviceAdminTests : DeviceAdminTest
     {
-        private readonly Dictionary<string, object> saved = new Dictionary<string, object>();
-
-        public PMDeviceAdminTests()
+        public PMDeviceAdminTests() : base(Native.PreferencesKey)
         {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Native.PreferencesKey))
-            {
-                if (key != null)
-                {
-                    foreach (string name in key.GetValueNames())
-                    {
-                        saved[name] = key.GetValue(name);
-                    }
-                }
-            }
-            Registry.CurrentUser.DeleteSubKeyTree(Native.PreferencesKey, false);
-        }
-
-        public void Dispose()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(Native.PreferencesKey, false);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Native.PreferencesKey))
-            {
-                foreach (KeyValuePair<string, object> value in saved)
-                {
-                    key.SetValue(value.Key, value.Value);
-                }
-            }
         }
 
         // The values as FrmPreferences writes them: strings, Restrict "1" or "0".

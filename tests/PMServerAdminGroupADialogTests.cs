@@ -1,8 +1,8 @@
-using System.Reflection;
 using System.Windows.Forms;
 using PMServerAdmin;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 namespace PageMaster.Tests
 {
@@ -10,9 +10,6 @@ namespace PageMaster.Tests
     public class PMServerAdminGroupADialogTests
     {
         private const string Dn = "CN=PageMasterEX2007 v1,CN=Connections,CN=Exchange Routing Group,CN=Routing Groups,CN=Exchange Administrative Group,CN=Administrative Groups,CN=PageMaster,CN=Microsoft Exchange,CN=Services,CN=Configuration,DC=pagemaster,DC=test";
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
         public void OkSavesEditedRetriesOfThe2007v1ConnectorToTheDirectory()

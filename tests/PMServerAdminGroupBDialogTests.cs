@@ -1,8 +1,8 @@
-using System.Reflection;
 using System.Windows.Forms;
 using PMServerAdmin;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 /// <summary>
 /// The 116-control properties dialog (2007 v2 to 2013 v1) on the seeded 2010 v2 connector of the directory
@@ -12,11 +12,6 @@ public class PMServerAdminGroupBDialogTests
 {
     const string Dn = "CN=PageMasterEX2010 v2,CN=Connections,CN=Exchange Routing Group,CN=Routing Groups,CN=Exchange Administrative Group,"
         + "CN=Administrative Groups,CN=PageMaster,CN=Microsoft Exchange,CN=Services,CN=Configuration,DC=pagemaster,DC=test";
-
-    static T Field<T>(Form form, string name)
-    {
-        return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-    }
 
     [Fact]
     public void Ok_SavesTheTwoWayLifetime_WhichANewConnectorReadsBack()

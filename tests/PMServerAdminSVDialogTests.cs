@@ -1,9 +1,9 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using PMServerAdmin;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 namespace PageMaster.Tests
 {
@@ -11,9 +11,6 @@ namespace PageMaster.Tests
     public class PMServerAdminSVDialogTests
     {
         private const string ConfigKey = @"System\CurrentControlSet\Services\PageMasterSV\Configuration";
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
         public void OkCopiesEditedRetriesIntoTheSVConnector()

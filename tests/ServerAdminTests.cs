@@ -1,12 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using PMServerAdmin;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PageMaster.Tests.FormMembers;
 
 /// <summary>
 /// The server administrator's start-up jobs: connectors read from the directory stand-in, the local
@@ -68,11 +68,6 @@ public class ServerAdminTests
             SetSV("", "Version", 0x300);
             SetSV(@"\Modems", "InitStringList", "ATZ~AT&F");
         }
-    }
-
-    static T Field<T>(object form, string name)
-    {
-        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
     }
 
     [Fact]

@@ -576,24 +576,6 @@ namespace Nortalia.PageMaster
         }
 
         /// <summary>
-        /// Writes one property to the directory. Returns 0, or the HRESULT of the failure.
-        /// </summary>
-        public int ADSetProperty(string propertyName, string propertyValue)
-        {
-            try
-            {
-                DirectoryEntry deviceEntry = new DirectoryEntry(ADGetLDAPPath());
-                ADSetPropertyString(deviceEntry, propertyName, propertyValue);
-                deviceEntry.CommitChanges();
-            }
-            catch (Exception ex)
-            {
-                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
-            }
-            return 0;
-        }
-
-        /// <summary>
         /// Returns true if this device is a member of the group identified by the supplied distinguished name.
         /// </summary>
         /// <param name="groupDN">The distinguished name of the group of interest.</param>

@@ -152,24 +152,6 @@ namespace Nortalia.PageMaster
         }
 
         /// <summary>
-        /// Writes one property to the directory. Returns 0, or the HRESULT of the failure.
-        /// </summary>
-        public int ADSetProperty(string propertyName, string propertyValue)
-        {
-            try
-            {
-                DirectoryEntry groupEntry = new DirectoryEntry(ADGetLDAPPath());
-                ADSetPropertyString(groupEntry, propertyName, propertyValue);
-                groupEntry.CommitChanges();
-            }
-            catch (Exception ex)
-            {
-                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
-            }
-            return 0;
-        }
-
-        /// <summary>
         /// Returns true if the AD object exists in AD, false if it does not.
         /// </summary>
         public bool ADExists()

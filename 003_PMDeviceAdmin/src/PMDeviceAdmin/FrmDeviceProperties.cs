@@ -29,6 +29,7 @@ namespace PMDeviceAdmin
         private TextBox textBoxHomePhone, textBoxPager, textBoxMobile, textBoxFax, textBoxIPPhone, textBoxNotes;
         private TextBox textBoxTitle, textBoxDepartment, textBoxCompany, textBoxManager;
         private ListBox listBoxProtocols;
+        private AddressListEditor protocolListEditor;
         private TextBox textBoxProtocol;
         private Button buttonProtocolAdd, buttonProtocolEdit, buttonProtocolRemove;
         private CheckBox checkBoxOverrideFormat, checkBoxSendFrom, checkBoxSendSubject, checkBoxSendBody, checkBoxSendCounter;
@@ -44,6 +45,7 @@ namespace PMDeviceAdmin
         public FrmDeviceProperties(Database pDeviceList, Device pDevice)
         {
             InitializeComponent();
+            protocolListEditor = new AddressListEditor(listBoxProtocols, textBoxProtocol, buttonProtocolAdd, buttonProtocolEdit, buttonProtocolRemove);
             deviceList = pDeviceList;
             device = pDevice;
             newDevice = !pDeviceList.devices.Contains(pDevice);
@@ -95,7 +97,7 @@ namespace PMDeviceAdmin
             textBoxCompany.Text = pDevice.ADcompany;
             textBoxManager.Text = pDevice.ADmanager;
 
-            setProtocols(pDevice.address);
+            protocolListEditor.Address = pDevice.address;
             checkBoxOverrideFormat.Checked = pDevice.overrideFormat;
             checkBoxSendFrom.Checked = pDevice.sendFrom;
             checkBoxSendSubject.Checked = pDevice.sendSubject;
@@ -111,7 +113,6 @@ namespace PMDeviceAdmin
             textBoxRemindersMailbox.Text = pDevice.remindersMailboxDN;
             showCC();
             checkBoxOverrideFormat_CheckedChanged(null, EventArgs.Empty);
-            listBoxProtocols_SelectedIndexChanged(null, EventArgs.Empty);
             validateProperties(null, EventArgs.Empty);
         }
 
@@ -182,15 +183,13 @@ namespace PMDeviceAdmin
             listBoxProtocols.Location = new Point(8, 25);
             listBoxProtocols.Name = "listBoxProtocols";
             listBoxProtocols.Size = new Size(330, 62);
-            listBoxProtocols.SelectedIndexChanged += new EventHandler(listBoxProtocols_SelectedIndexChanged);
-            listBoxProtocols.DoubleClick += new EventHandler(buttonProtocolEdit_Click);
             textBoxProtocol = new TextBox();
             textBoxProtocol.Location = new Point(8, 92);
             textBoxProtocol.Name = "textBoxProtocol";
             textBoxProtocol.Size = new Size(330, 20);
-            buttonProtocolAdd = addButton(tabPageTextMessaging, "Add", new Point(346, 25), new EventHandler(buttonProtocolAdd_Click));
-            buttonProtocolEdit = addButton(tabPageTextMessaging, "Edit...", new Point(346, 52), new EventHandler(buttonProtocolEdit_Click));
-            buttonProtocolRemove = addButton(tabPageTextMessaging, "Remove", new Point(346, 79), new EventHandler(buttonProtocolRemove_Click));
+            buttonProtocolAdd = addButton(tabPageTextMessaging, "Add", new Point(346, 25), null);
+            buttonProtocolEdit = addButton(tabPageTextMessaging, "Edit...", new Point(346, 52), null);
+            buttonProtocolRemove = addButton(tabPageTextMessaging, "Remove", new Point(346, 79), null);
             tabPageTextMessaging.Controls.Add(listBoxProtocols);
             tabPageTextMessaging.Controls.Add(textBoxProtocol);
 
@@ -323,15 +322,6 @@ namespace PMDeviceAdmin
             return button;
         }
 
-        private void setProtocols(string address)
-        {
-            listBoxProtocols.Items.Clear();
-            if (!string.IsNullOrEmpty(address))
-            {
-                listBoxProtocols.Items.AddRange(address.Split(new string[] { FrmServiceProviderProperties.AddressSeparator }, StringSplitOptions.RemoveEmptyEntries));
-            }
-        }
-
         private void showCC()
         {
             System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
@@ -359,7 +349,7 @@ namespace PMDeviceAdmin
             ServiceProvider serviceProvider = ((ServiceProviderListItem)comboBoxServiceProvider.SelectedItem).pServiceProvider;
             if (serviceProvider != null)
             {
-                setProtocols(serviceProvider.address);
+                protocolListEditor.Address = serviceProvider.address;
             }
         }
 
@@ -368,72 +358,6 @@ namespace PMDeviceAdmin
             checkBoxSendFrom.Enabled = checkBoxOverrideFormat.Checked;
             checkBoxSendSubject.Enabled = checkBoxOverrideFormat.Checked;
             checkBoxSendBody.Enabled = checkBoxOverrideFormat.Checked;
-        }
-
-        /// <summary>
-        /// The typed entry, or for an "SMTP:" or "APN:" one the packet its protocol dialog returns;
-        /// null when there is none (empty text, dialog cancelled).
-        /// </summary>
-        private string editProtocol(string entry)
-        {
-            entry = entry.Trim();
-            string protocol = entry.Split(':')[0].ToUpperInvariant();
-            if (protocol == "SMTP")
-            {
-                using (FrmProtocolSMTPProperties dialog = new FrmProtocolSMTPProperties("SMTP" + entry.Substring(4)))
-                {
-                    return dialog.ShowDialog(this) == DialogResult.OK ? dialog.GetAddressPacket() : null;
-                }
-            }
-            if (protocol == "APN")
-            {
-                using (FrmProtocolAPNProperties dialog = new FrmProtocolAPNProperties("APN" + entry.Substring(3)))
-                {
-                    return dialog.ShowDialog(this) == DialogResult.OK ? dialog.GetAddressPacket() : null;
-                }
-            }
-            return entry.Length > 0 ? entry : null;
-        }
-
-        private void listBoxProtocols_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            bool selected = listBoxProtocols.SelectedIndex >= 0;
-            if (selected)
-            {
-                textBoxProtocol.Text = (string)listBoxProtocols.SelectedItem;
-            }
-            buttonProtocolEdit.Enabled = selected;
-            buttonProtocolRemove.Enabled = selected;
-        }
-
-        private void buttonProtocolAdd_Click(object sender, EventArgs e)
-        {
-            string entry = editProtocol(textBoxProtocol.Text);
-            if (entry != null)
-            {
-                listBoxProtocols.SelectedIndex = listBoxProtocols.Items.Add(entry);
-            }
-        }
-
-        private void buttonProtocolEdit_Click(object sender, EventArgs e)
-        {
-            int index = listBoxProtocols.SelectedIndex;
-            string entry = index >= 0 ? editProtocol(textBoxProtocol.Text) : null;
-            if (entry != null)
-            {
-                listBoxProtocols.Items[index] = entry;
-                listBoxProtocols.SelectedIndex = index;
-            }
-        }
-
-        private void buttonProtocolRemove_Click(object sender, EventArgs e)
-        {
-            if (listBoxProtocols.SelectedIndex >= 0)
-            {
-                listBoxProtocols.Items.RemoveAt(listBoxProtocols.SelectedIndex);
-                textBoxProtocol.Text = "";
-                listBoxProtocols_SelectedIndexChanged(sender, e);
-            }
         }
 
         private void buttonCC_Click(object sender, EventArgs e)
@@ -506,9 +430,7 @@ namespace PMDeviceAdmin
             device.ADcompany = textBoxCompany.Text;
             device.ADmanager = textBoxManager.Text;
 
-            string[] protocols = new string[listBoxProtocols.Items.Count];
-            listBoxProtocols.Items.CopyTo(protocols, 0);
-            device.address = string.Join(FrmServiceProviderProperties.AddressSeparator, protocols);
+            device.address = protocolListEditor.Address;
             device.overrideFormat = checkBoxOverrideFormat.Checked;
             device.sendFrom = checkBoxSendFrom.Checked;
             device.sendSubject = checkBoxSendSubject.Checked;

@@ -475,11 +475,7 @@ namespace PMDeviceAdmin
 				if (newDevice)
 				{
 					this.deviceList.devices.Add(pDevice);
-					string stampValue = Native.GetOptionsPreference("StampValue");
-					if (stampValue.Length > 0)
-					{
-						pDevice.ADSetProperty(Native.GetOptionsPreference("StampProperty"), stampValue);
-					}
+					Native.Stamp(pDevice.ADGetLDAPPath(), "StampProperty", "StampValue");
 				}
 			}
 			catch (Exception ex)

@@ -12,8 +12,6 @@ namespace PMDeviceAdmin
     /// </summary>
     public class FrmServiceProviderProperties : Form
     {
-        public const string AddressSeparator = "~";
-
         private Label labelName;
         public TextBox textBoxName;
         private Label labelType;
@@ -27,6 +25,7 @@ namespace PMDeviceAdmin
         private Button buttonOK;
         private Button buttonCancel;
         private ServiceProvider serviceProvider;
+        private AddressListEditor addressListEditor;
 
         public FrmServiceProviderProperties(ServiceProvider serviceProvider)
         {
@@ -34,11 +33,8 @@ namespace PMDeviceAdmin
             this.serviceProvider = serviceProvider;
             textBoxName.Text = serviceProvider.displayName;
             comboBoxType.Text = serviceProvider.legacyEXServiceType;
-            if (!string.IsNullOrEmpty(serviceProvider.address))
-            {
-                listBoxAddresses.Items.AddRange(serviceProvider.address.Split(new string[] { AddressSeparator }, StringSplitOptions.RemoveEmptyEntries));
-            }
-            listBoxAddresses_SelectedIndexChanged(null, EventArgs.Empty);
+            addressListEditor = new AddressListEditor(listBoxAddresses, textBoxAddress, buttonAdd, buttonEdit, buttonRemove);
+            addressListEditor.Address = serviceProvider.address;
         }
 
         private void InitializeComponent()
@@ -83,8 +79,6 @@ namespace PMDeviceAdmin
             listBoxAddresses.Name = "listBoxAddresses";
             listBoxAddresses.Size = new Size(352, 120);
             listBoxAddresses.TabIndex = 3;
-            listBoxAddresses.SelectedIndexChanged += new EventHandler(listBoxAddresses_SelectedIndexChanged);
-            listBoxAddresses.DoubleClick += new EventHandler(buttonEdit_Click);
             textBoxAddress.Location = new Point(8, 200);
             textBoxAddress.Name = "textBoxAddress";
             textBoxAddress.Size = new Size(352, 20);
@@ -95,19 +89,16 @@ namespace PMDeviceAdmin
             buttonAdd.Size = new Size(75, 23);
             buttonAdd.TabIndex = 5;
             buttonAdd.Text = "Add";
-            buttonAdd.Click += new EventHandler(buttonAdd_Click);
             buttonEdit.Location = new Point(89, 227);
             buttonEdit.Name = "buttonEdit";
             buttonEdit.Size = new Size(75, 23);
             buttonEdit.TabIndex = 6;
             buttonEdit.Text = "Edit...";
-            buttonEdit.Click += new EventHandler(buttonEdit_Click);
             buttonRemove.Location = new Point(170, 227);
             buttonRemove.Name = "buttonRemove";
             buttonRemove.Size = new Size(75, 23);
             buttonRemove.TabIndex = 7;
             buttonRemove.Text = "Remove";
-            buttonRemove.Click += new EventHandler(buttonRemove_Click);
 
             buttonOK.Location = new Point(8, 266);
             buttonOK.Name = "buttonOK";
@@ -141,75 +132,6 @@ namespace PMDeviceAdmin
         }
 
         /// <summary>
-        /// The entry typed in the address box, or for an "SMTP:" or "APN:" one, the packet that its
-        /// protocol dialog returns; null when there is none (empty text, dialog cancelled).
-        /// </summary>
-        private string editEntry(string entry)
-        {
-            entry = entry.Trim();
-            string protocol = entry.Split(':')[0].ToUpperInvariant();
-            if (protocol == "SMTP")
-            {
-                using (FrmProtocolSMTPProperties dialog = new FrmProtocolSMTPProperties("SMTP" + entry.Substring(4)))
-                {
-                    return dialog.ShowDialog(this) == DialogResult.OK ? dialog.GetAddressPacket() : null;
-                }
-            }
-            if (protocol == "APN")
-            {
-                using (FrmProtocolAPNProperties dialog = new FrmProtocolAPNProperties("APN" + entry.Substring(3)))
-                {
-                    return dialog.ShowDialog(this) == DialogResult.OK ? dialog.GetAddressPacket() : null;
-                }
-            }
-            return entry.Length > 0 ? entry : null;
-        }
-
-        private void listBoxAddresses_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            bool selected = listBoxAddresses.SelectedIndex >= 0;
-            if (selected)
-            {
-                textBoxAddress.Text = (string)listBoxAddresses.SelectedItem;
-            }
-            buttonEdit.Enabled = selected;
-            buttonRemove.Enabled = selected;
-        }
-
-        private void buttonAdd_Click(object sender, EventArgs e)
-        {
-            string entry = editEntry(textBoxAddress.Text);
-            if (entry != null)
-            {
-                listBoxAddresses.SelectedIndex = listBoxAddresses.Items.Add(entry);
-            }
-        }
-
-        /// <summary>
-        /// Replaces the selected entry with the edited one.
-        /// </summary>
-        private void buttonEdit_Click(object sender, EventArgs e)
-        {
-            int index = listBoxAddresses.SelectedIndex;
-            string entry = index >= 0 ? editEntry(textBoxAddress.Text) : null;
-            if (entry != null)
-            {
-                listBoxAddresses.Items[index] = entry;
-                listBoxAddresses.SelectedIndex = index;
-            }
-        }
-
-        private void buttonRemove_Click(object sender, EventArgs e)
-        {
-            if (listBoxAddresses.SelectedIndex >= 0)
-            {
-                listBoxAddresses.Items.RemoveAt(listBoxAddresses.SelectedIndex);
-                textBoxAddress.Text = "";
-                listBoxAddresses_SelectedIndexChanged(sender, e);
-            }
-        }
-
-        /// <summary>
         /// A name is required (the dialog stays open without one); then the values go into the provider
         /// and the dialog closes with OK.
         /// </summary>
@@ -222,9 +144,7 @@ namespace PMDeviceAdmin
             }
             serviceProvider.displayName = textBoxName.Text.Trim();
             serviceProvider.legacyEXServiceType = comboBoxType.Text.Trim();
-            string[] entries = new string[listBoxAddresses.Items.Count];
-            listBoxAddresses.Items.CopyTo(entries, 0);
-            serviceProvider.address = string.Join(AddressSeparator, entries);
+            serviceProvider.address = addressListEditor.Address;
             DialogResult = DialogResult.OK;
         }
     }

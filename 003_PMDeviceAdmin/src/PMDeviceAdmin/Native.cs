@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.DirectoryServices;
 using System.Reflection;
 using Microsoft.Win32;
 using Nortalia.PageMaster;
@@ -118,12 +119,35 @@ namespace PMDeviceAdmin
 		{
 			bool create = !group.ADExists();
 			int result = group.ADWrite();
-			string stampValue = GetOptionsPreference("GroupStampValue");
-			if (result == 0 && create && stampValue.Length > 0)
+			if (result == 0 && create)
 			{
-				result = group.ADSetProperty(GetOptionsPreference("GroupStampProperty"), stampValue);
+				result = Stamp(group.ADGetLDAPPath(), "GroupStampProperty", "GroupStampValue");
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Writes the stamp that the options name (the value of valueOption into the property named
+		/// propertyOption) on the new object at ldapPath, when the value isn't empty. Returns 0, or the
+		/// HRESULT of the failure.
+		/// </summary>
+		public static int Stamp(string ldapPath, string propertyOption, string valueOption)
+		{
+			string value = GetOptionsPreference(valueOption);
+			try
+			{
+				if (value.Length > 0)
+				{
+					DirectoryEntry entry = new DirectoryEntry(ldapPath);
+					entry.Properties[GetOptionsPreference(propertyOption)].Value = value;
+					entry.CommitChanges();
+				}
+			}
+			catch (Exception ex)
+			{
+				return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+			}
+			return 0;
 		}
 
 		public static int UpdateTopGroupDatabase5(Group group)
