@@ -108,7 +108,7 @@ namespace PageMaster.Tests
             }
             finally
             {
-                device.ADDelete();
+                Native.DeleteFromDirectory(device.ADGetLDAPPath());
             }
         }
 

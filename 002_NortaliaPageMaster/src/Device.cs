@@ -560,22 +560,6 @@ namespace Nortalia.PageMaster
         }
 
         /// <summary>
-        /// Deletes the object from the directory. Returns 0, or the HRESULT of the failure.
-        /// </summary>
-        public int ADDelete()
-        {
-            try
-            {
-                new DirectoryEntry(ADGetLDAPPath()).DeleteTree();
-            }
-            catch (Exception ex)
-            {
-                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
-            }
-            return 0;
-        }
-
-        /// <summary>
         /// Returns true if this device is a member of the group identified by the supplied distinguished name.
         /// </summary>
         /// <param name="groupDN">The distinguished name of the group of interest.</param>

@@ -108,22 +108,6 @@ namespace Nortalia.PageMaster
         }
 
         /// <summary>
-        /// Deletes the object from the directory. Returns 0, or the HRESULT of the failure.
-        /// </summary>
-        public int ADDelete()
-        {
-            try
-            {
-                new DirectoryEntry(ADGetLDAPPath()).DeleteTree();
-            }
-            catch (Exception ex)
-            {
-                return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
-            }
-            return 0;
-        }
-
-        /// <summary>
         /// Sets memberGroups to the database's groups that the directory lists as members.
         /// </summary>
         public void ADReadMemberGroups()

@@ -157,7 +157,7 @@ namespace PMDeviceAdmin
 
 		public static int DeleteTopGroupDatabase4(Group group)
 		{
-			return group.ADDelete();
+			return DeleteFromDirectory(group.ADGetLDAPPath());
 		}
 
 		public static int DeleteTopGroupDatabase5(Group group)
@@ -171,7 +171,23 @@ namespace PMDeviceAdmin
 			{
 				throw new NotSupportedException("The OLE DB database is not available.");
 			}
-			return device.ADDelete();
+			return DeleteFromDirectory(device.ADGetLDAPPath());
+		}
+
+		/// <summary>
+		/// Deletes the object at ldapPath from the directory. Returns 0, or the HRESULT of the failure.
+		/// </summary>
+		public static int DeleteFromDirectory(string ldapPath)
+		{
+			try
+			{
+				new DirectoryEntry(ldapPath).DeleteTree();
+			}
+			catch (Exception ex)
+			{
+				return System.Runtime.InteropServices.Marshal.GetHRForException(ex);
+			}
+			return 0;
 		}
 
 		/// <summary>
