@@ -119,7 +119,7 @@ namespace PageMaster.Tests
         }
 
         [Fact]
-        public void ServiceProviderSavedThroughTheDialogIsReadBackWithEveryField()
+        public void ServiceProviderSavedThroughTheDialogIsReadBackWithEveryFieldAndOnlyInTheDirectoryMode()
         {
             string root = Path.Combine(Path.GetTempPath(), "pmshare-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "PageMasterEX"));
@@ -157,6 +157,14 @@ namespace PageMaster.Tests
                 {
                     Assert.Equal(field.GetValue(provider), field.GetValue(read));
                 }
+
+                // The OLE DB mode (5) loads no providers and leaves the providers file as it is.
+                string file = Path.Combine(Path.Combine(root, "PageMasterEX"), "Services.dat");
+                byte[] written = File.ReadAllBytes(file);
+                SetPreference("Database", "Mode", "5");
+                Native.SaveServiceProvider(new ServiceProviderList(null), provider);
+                Assert.Equal(written, File.ReadAllBytes(file));
+                SetPreference("Database", "Mode", "4");
 
                 // A removed provider is used by no device and is gone from the file.
                 Native.RemoveServiceProvider(list, provider);

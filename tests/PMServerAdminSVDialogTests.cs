@@ -13,7 +13,7 @@ namespace PageMaster.Tests
         private const string ConfigKey = @"System\CurrentControlSet\Services\PageMasterSV\Configuration";
 
         [Fact]
-        public void OkCopiesEditedRetriesIntoTheSVConnector()
+        public void OkSavesEditedRetriesOfTheSVConnectorToTheRegistry()
         {
             // The values the installed PageMaster/sv server keeps in the registry.
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ConfigKey))
@@ -40,10 +40,20 @@ namespace PageMaster.Tests
                 Field<RadButton>(form, "radButtonOK").PerformClick();
             };
 
-            Assert.Equal(DialogResult.OK, form.ShowDialog());
-            Assert.Equal(3m, shown);
-            Assert.Equal(7, connector.retries);
-            Assert.Equal("localhost", connector.primaryServer);
+            try
+            {
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+                Assert.Equal(3m, shown);
+                Connector reread = new Connector();
+                Assert.Equal(7, reread.retries);
+                Assert.Equal("localhost", reread.primaryServer);
+                Assert.Equal(connector.modemList.Count, reread.modemList.Count);
+            }
+            finally
+            {
+                connector.retries = 3;
+                connector.SaveProperties();
+            }
         }
     }
 }

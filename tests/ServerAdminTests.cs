@@ -36,6 +36,30 @@ public class ServerAdminTests
         Assert.Equal(1440, c.twoWayRepliesLifetimeWCTP);
     }
 
+    [Fact]
+    public void SaveProperties_ReadsBackARouteWithSemicolonsAndAModemWithoutInitString()
+    {
+        string dn = "CN=PageMasterEX2010 v2" + Connections;
+        Connector original = new Connector(dn);
+        Connector c = new Connector(dn);
+        try
+        {
+            c.routingList.Add(new Route { addressTemplate = "519;555*", cost = 2 });
+            c.modemList.Clear();
+            c.modemList.Add(new Modem { port = "COM1", type = "Hayes", initializationString = "" });
+            c.modemList.Add(new Modem { port = "COM2", type = "Generic", initializationString = "ATZ" });
+            c.SaveProperties();
+
+            Connector reread = new Connector(dn);
+            Assert.Equal("519;555*;2", reread.routingList.Select(r => r.addressTemplate + ";" + r.cost).Last());
+            Assert.Equal(new[] { "COM1 Hayes ", "COM2 Generic ATZ" }, reread.modemList.Select(m => m.port + " " + m.type + " " + m.initializationString));
+        }
+        finally
+        {
+            original.SaveProperties();
+        }
+    }
+
     static void SetSV(string subKey, string name, object value)
     {
         using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SVKey + subKey))

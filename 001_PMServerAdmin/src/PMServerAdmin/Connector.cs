@@ -2317,7 +2317,7 @@ namespace PMServerAdmin
                     tports += "~";
                 }
                 tports += m.port;
-                if (tinit.Length > 0)
+                if (modemList.IndexOf(m) > 0)
                 {
                     tinit += "~";
                 }
@@ -2390,7 +2390,7 @@ namespace PMServerAdmin
                     tports += "~";
                 }
                 tports += m.port;
-                if (tinit.Length > 0)
+                if (modemList.IndexOf(m) > 0)
                 {
                     tinit += "~";
                 }
@@ -2461,7 +2461,7 @@ namespace PMServerAdmin
 					tports += "~";
 				}
 				tports += m.port;
-				if( tinit.Length > 0 )
+				if( modemList.IndexOf(m) > 0 )
 				{
 					tinit += "~";
 				}
@@ -2532,7 +2532,7 @@ namespace PMServerAdmin
 					tports += "~";
 				}
 				tports += m.port;
-				if( tinit.Length > 0 )
+				if( modemList.IndexOf(m) > 0 )
 				{
 					tinit += "~";
 				}
@@ -2603,7 +2603,7 @@ namespace PMServerAdmin
 					tports += "~";
 				}
 				tports += m.port;
-				if( tinit.Length > 0 )
+				if( modemList.IndexOf(m) > 0 )
 				{
 					tinit += "~";
 				}
@@ -2678,7 +2678,7 @@ namespace PMServerAdmin
 					tports += "~";
 				}
 				tports += m.port;
-				if( tinit.Length > 0 )
+				if( modemList.IndexOf(m) > 0 )
 				{
 					tinit += "~";
 				}
@@ -2743,7 +2743,7 @@ namespace PMServerAdmin
 					tports += "~";
 				}
 				tports += m.port;
-				if( tinit.Length > 0 )
+				if( modemList.IndexOf(m) > 0 )
 				{
 					tinit += "~";
 				}
@@ -2808,7 +2808,7 @@ namespace PMServerAdmin
 					tports += "~";
 				}
 				tports += m.port;
-				if( tinit.Length > 0 )
+				if( modemList.IndexOf(m) > 0 )
 				{
 					tinit += "~";
 				}
@@ -2873,7 +2873,7 @@ namespace PMServerAdmin
                     tports += "~";
                 }
                 tports += m.port;
-                if (tinit.Length > 0)
+                if (modemList.IndexOf(m) > 0)
                 {
                     tinit += "~";
                 }
@@ -2979,9 +2979,9 @@ namespace PMServerAdmin
 		}
 
         /// <summary>
-        /// The new EIT is built from the current fields before any directory access. Only
-        /// directory-backed (EX) connector types are written. For an SV connector this method
-        /// changes nothing, and the registry is never written here.
+        /// The new EIT is built from the current fields before any directory access. The
+        /// directory-backed (EX) connector types are written to the directory, and an SV connector
+        /// to the registry keys that the local constructor reads.
         /// </summary>
         public void SaveProperties()
         {
@@ -3021,8 +3021,8 @@ namespace PMServerAdmin
                 {
                     // This is the inverse of ParseRoute. For example, scope 1, type "SMS",
                     // template "%m" and cost 1 give "Local:SMS:%m;1", which ParseRoute reads back
-                    // as the same four values.
-                    string text = String.Format("{0}{1}:{2};{3}", localprefix, addressType, r.addressTemplate, r.cost);
+                    // as the same four values. A ";" in the template is written as "(059)".
+                    string text = String.Format("{0}{1}:{2};{3}", localprefix, addressType, r.addressTemplate.Replace(";", "(059)"), r.cost);
                     byte[] btext = enc.GetBytes(text);
                     dentry.Properties["routingList"].Add(btext);
                 }
@@ -3030,6 +3030,59 @@ namespace PMServerAdmin
                 // Nothing reaches the directory until this commit. If an exception is thrown
                 // earlier, the EIT and the routes stay as they were.
                 dentry.CommitChanges();
+            }
+            else if (type == CONNECTOR_TYPE_SV)
+            {
+                // Flags are written as DWORD 0 or 1, and the modem lists joined with '~' as the
+                // constructor splits them.
+                string root = @"System\CurrentControlSet\Services\PageMasterSV\Configuration\";
+                RegistryKey key = Registry.LocalMachine.CreateSubKey(root + "General");
+                key.SetValue("PrimaryServer", primaryServer);
+                key.SetValue("HeartbeatInterval", heartbeatInterval);
+                key.SetValue("SerialNumber", serialNumber);
+                key.SetValue("RetryCounter", retries);
+                key.SetValue("MaxTextMessagesPerMessage", maximumSplits);
+                key.SetValue("SMTPServerName", smtpServerName);
+
+                key = Registry.LocalMachine.CreateSubKey(root + "Modems");
+                key.SetValue("AreaCode", modemsAreaCode);
+                key.SetValue("DialingPrefix", modemsDialingPrefix);
+                key.SetValue("TypeList", String.Join("~", modemList.ConvertAll(m => m.type)));
+                key.SetValue("PortList", String.Join("~", modemList.ConvertAll(m => m.port)));
+                key.SetValue("InitStringList", String.Join("~", modemList.ConvertAll(m => m.initializationString)));
+
+                key = Registry.LocalMachine.CreateSubKey(root + "Logging");
+                key.SetValue("Enable", Convert.ToInt32(loggingEnabled));
+                key.SetValue("Format", loggingFormat);
+                key.SetValue("Style", loggingStyle);
+                key.SetValue("NewFile", Convert.ToInt32(loggingNewFile));
+                key.SetValue("Interval", loggingInterval);
+                key.SetValue("LimitNumber", Convert.ToInt32(loggingLimitNumber));
+                key.SetValue("MaximumNumber", loggingNumber);
+                key.SetValue("LimitSize", Convert.ToInt32(loggingLimitSize));
+                key.SetValue("MaximumSize", loggingSize);
+                key.SetValue("Directory", loggingDirectory);
+                key.SetValue("ProgressLogging", Convert.ToInt32(progressLoggingEnabled));
+                key.SetValue("ProgressLoggingDirectory", progressLoggingDirectory);
+                key.SetValue("SMTPLogging", Convert.ToInt32(smtpLoggingEnabled));
+                key.SetValue("SMTPLoggingDirectory", smtpLoggingDirectory);
+
+                key = Registry.LocalMachine.CreateSubKey(root + "Notification");
+                key.SetValue("Enable", Convert.ToInt32(sendNDROnFailures));
+                key.SetValue("NDR", ndrFailureMessage);
+                key.SetValue("InvalidAddress", ndrInvalidAddressMessage);
+
+                key = Registry.LocalMachine.CreateSubKey(root + "Databases");
+                key.SetValue("Enable", Convert.ToInt32(sqlLoggingEnabled));
+                key.SetValue("FailStartupOnNoConnection", Convert.ToInt32(sqlLoggingFailStartupIfNoConnection));
+                key.SetValue("ServiceProviderConnectionString", sqlLoggingConnectionString);
+
+                key = Registry.LocalMachine.CreateSubKey(root + "2Way");
+                key.SetValue("PollingIntervalWCTP", twoWayPollingIntervalWCTP);
+                key.SetValue("PollingIntervalSNPP", twoWayPollingIntervalSNPP);
+                key.SetValue("RepliesLifetimeWCTP", twoWayRepliesLifetimeWCTP);
+                key.SetValue("RepliesLifetimeSNPP", twoWayRepliesLifetimeSNPP);
+                key.SetValue("RepliesMulti", Convert.ToInt32(twoWayRepliesMulti));
             }
         }
 

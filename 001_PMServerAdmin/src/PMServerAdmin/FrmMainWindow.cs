@@ -429,34 +429,50 @@ namespace PMServerAdmin
                 "");
         }
 
+        /// <summary>
+        /// Opens a web page in the default browser. Mono cannot shell-execute a URL, so on Unix the
+        /// desktop's opener, xdg-open, is started with it.
+        /// </summary>
+        private void openLink(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", url);
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+        }
+
         private void radMenuItemNortaliaWEBSite_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.nortalia.com");
+            this.openLink("http://www.nortalia.com");
         }
 
         private void radMenuItemPMEX2003ProductPage_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.nortalia.com/Products/PageMasterEX2003");
+            this.openLink("http://www.nortalia.com/Products/PageMasterEX2003");
         }
 
         private void radMenuItemPMEX2007ProductPage_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.nortalia.com/Products/PageMasterEX2007");
+            this.openLink("http://www.nortalia.com/Products/PageMasterEX2007");
         }
 
         private void radMenuItemPMEX2010ProductPage_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.nortalia.com/Products/PageMasterEX2010");
+            this.openLink("http://www.nortalia.com/Products/PageMasterEX2010");
         }
 
         private void radMenuItemPMEX2013ProductPage_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.nortalia.com/Products/PageMasterEX2013");
+            this.openLink("http://www.nortalia.com/Products/PageMasterEX2013");
         }
 
         private void radMenuItemPMSVProductPage_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.nortalia.com/Products/PageMasterSV");
+            this.openLink("http://www.nortalia.com/Products/PageMasterSV");
         }
 
         private void radMenuItemObtainingSupport_Click(object sender, EventArgs e)

@@ -572,8 +572,8 @@ namespace PMDeviceAdmin
 		}
 
 		/// <summary>
-		/// Deletes the current row's device, group or service provider once the user confirms; a group
-		/// that GroupRestrict excludes is kept.
+		/// Deletes the current row's device, group or service provider, without asking; a group that
+		/// GroupRestrict excludes is kept.
 		/// </summary>
 		private void radDropDownButtonEditDelete_Click(object sender, EventArgs e)
 		{

@@ -269,10 +269,15 @@ namespace PMDeviceAdmin
 		}
 
 		/// <summary>
-		/// Writes the whole provider list to the providers file of the primary server.
+		/// Writes the whole provider list to the providers file of the primary server, in the directory
+		/// mode (4) only, the one mode that loads it.
 		/// </summary>
 		public static int SaveServiceProvider(ServiceProviderList list, ServiceProvider serviceProvider)
 		{
+			if (GetDatabasePreference("Mode") != "4")
+			{
+				return 0;
+			}
 			return list.ADSaveList(GetDatabasePreference("PrimaryServer"));
 		}
 
