@@ -439,10 +439,11 @@ namespace Nortalia.PageMaster
 
                 foreach (Object ldapMemberEntry in existingMembers)
                 {
-                    // Only members that resolve to a known device are removed; other members added
-                    // in the directory by other means stay in place, and the devices are then
-                    // re-added below.
-                    if (parentDatabase.devices.FindByDN(ldapMemberEntry as String) != null)
+                    // Only members that resolve to a known device (or, once member groups are read,
+                    // a known group) are removed; other members added in the directory by other
+                    // means stay in place, and the devices and groups are then re-added below.
+                    if (parentDatabase.devices.FindByDN(ldapMemberEntry as String) != null
+                        || (memberGroups != null && parentDatabase.groups.ADFindByDN(ldapMemberEntry as String) != null))
                     {
                         groupEntry.Properties["member"].Remove(ldapMemberEntry);
                     }                        
@@ -459,18 +460,9 @@ namespace Nortalia.PageMaster
                 }
             }
 
-            // Member groups are synchronised the same way, once they have been read.
+            // Member groups, once they have been read, are synchronised the same way as devices.
             if (memberGroups != null)
             {
-                Object[] existingMembers = new Object[groupEntry.Properties["member"].Count];
-                groupEntry.Properties["member"].CopyTo(existingMembers, 0);
-                foreach (Object ldapMemberEntry in existingMembers)
-                {
-                    if (parentDatabase.groups.ADFindByDN(ldapMemberEntry as String) != null)
-                    {
-                        groupEntry.Properties["member"].Remove(ldapMemberEntry);
-                    }
-                }
                 foreach (Group group in memberGroups)
                 {
                     groupEntry.Properties["member"].Add(group.ADGetDistinguishedName());
