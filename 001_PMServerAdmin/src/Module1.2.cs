@@ -716,11 +716,11 @@ internal partial class Module1 {
         }
     }
     /// <summary>
-    /// A non-zero value at offset 28 skips the save entirely. The flag is cleared after a save
+    /// A zero value at offset 28 skips the save entirely. The flag is cleared after a save
     /// runs, and a mode other than 0 or 1 leaves it unchanged.
     /// </summary>
     internal static unsafe void ServiceProviderListSave(CServiceProviderList* list) {
-        if (*(int*)((nint)list + 28) != 0) {
+        if (*(int*)((nint)list + 28) == 0) {
             return;
         }
         int mode = *(int*)((nint)list + 32);
