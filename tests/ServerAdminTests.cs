@@ -1,4 +1,5 @@
 using System;
+using System.DirectoryServices;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,6 +35,26 @@ public class ServerAdminTests
         Assert.Equal(new[] { "COM1 Hayes ATZ", "COM2 Generic AT&F" }, c.modemList.Select(m => m.port + " " + m.type + " " + m.initializationString));
         Assert.Equal("From %f Sub:%s Msg:%m", c.messageFormat);
         Assert.Equal(1440, c.twoWayRepliesLifetimeWCTP);
+    }
+
+    [Fact]
+    public void ConnectorDN_SkipsARouteWithACostThatIsNoNumberAndStillReadsTheEIT()
+    {
+        string dn = "CN=PageMasterEX2010 v2" + Connections;
+        DirectoryEntry entry = new DirectoryEntry("LDAP://" + dn);
+        entry.Properties["routingList"].Add("PAGE:9*;x");
+        entry.CommitChanges();
+        try
+        {
+            Connector c = new Connector(dn);
+            Assert.Equal(new[] { "*;1", "%m@pager.example;2" }, c.routingList.Select(r => r.addressTemplate + ";" + r.cost));
+            Assert.Equal(3, c.retries);
+        }
+        finally
+        {
+            entry.Properties["routingList"].Remove("PAGE:9*;x");
+            entry.CommitChanges();
+        }
     }
 
     [Fact]

@@ -171,11 +171,15 @@ namespace PMServerAdmin
 
                 // get the properties of the object
                 DirectoryEntry dentry = new DirectoryEntry("LDAP://" + distinguishedName);
-                displayName = dentry.Properties["adminDisplayName"].Value.ToString();
-                computerName = dentry.Properties["computerName"].Value.ToString();
+                displayName = Convert.ToString(dentry.Properties["adminDisplayName"].Value);
+                computerName = Convert.ToString(dentry.Properties["computerName"].Value);
                 // objectGUID is stored as a 16-byte array, which is the form the Guid constructor
                 // takes.
-                guid = new Guid((byte[])dentry.Properties["objectGUID"].Value);
+                try
+                {
+                    guid = new Guid((byte[])dentry.Properties["objectGUID"].Value);
+                }
+                catch { }
 
                 
                 // get version
@@ -195,7 +199,11 @@ namespace PMServerAdmin
                 PropertyValueCollection routelist = dentry.Properties["routingList"];
                 foreach (object value in routelist)
                 {
-                    ParseRoute(value.ToString());
+                    try
+                    {
+                        ParseRoute(value.ToString());
+                    }
+                    catch { }
                 }
 
 
@@ -349,8 +357,8 @@ namespace PMServerAdmin
             string[] split;
             // The limit of 2 splits only at the first semicolon, so any later semicolons stay in
             // the cost text. Cost text that is not a whole number throws here. The throw is caught
-            // only by the constructor's outer catch, which ends the loading there, so the EIT is
-            // then not read.
+            // by the constructor's route loop, which skips that route and goes on reading the
+            // rest.
             split = temp.Split(new Char[] { ';' }, 2);
             if (split.Length != 2)
             {
