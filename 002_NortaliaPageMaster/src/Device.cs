@@ -1526,10 +1526,6 @@ namespace Nortalia.PageMaster
                     {
                         group.AddDevice(this);
                     }
-                    else
-                    {
-                        groupMembership.Add(group);
-                    }
                 }
 
                 {
