@@ -81,7 +81,7 @@ namespace Nortalia.PageMaster
             try
             {
                 // Open the Services.dat file
-                FileStream file = System.IO.File.OpenRead(filename);
+                using (FileStream file = System.IO.File.OpenRead(filename))
 
       		    // Loop until we read in all of the Service Providers from the file.
                 while (true)
@@ -285,7 +285,6 @@ namespace Nortalia.PageMaster
                         Add(service);
                     }
                 }
-                file.Close();
 
             }
 
