@@ -96,7 +96,7 @@ internal unsafe partial class Module1
         bqh(*(int*)(((byte*)e) + 0x88) + 0x94, (ATL.be*)(((byte*)e) + 0x8c));
         bqh(*(int*)(((byte*)e) + 0x88) + 0x98, (ATL.be*)(((byte*)e) + 0x90));
         bqh(*(int*)(((byte*)e) + 0x88) + 0x9c, (ATL.be*)(((byte*)e) + 0x94));
-        bqh(*(int*)(((byte*)e) + 0x88) + 160, (ATL.be*)(((byte*)e) + 0x9c));
+        bqh(*(int*)(((byte*)e) + 0x88) + 160, (ATL.be*)(((byte*)e) + 0x98));
         return;
     }
     /// <summary>
