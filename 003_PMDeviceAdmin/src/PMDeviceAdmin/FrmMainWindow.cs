@@ -899,7 +899,7 @@ namespace PMDeviceAdmin
 				row.Cells["ServiceProviderColumn"].Value = serviceProvider != null ? serviceProvider.displayName : device.legacyServiceProviderName;
 				row.Cells["PINColumn"].Value = device.singlePIN ? device.PINTAP
 					: string.Join("~", new string[] { device.PINTAP, device.PINSNPP, device.PINWCTP, device.PINSMPP, device.PINSMTP });
-				row.Cells["GroupsColumn"].Value = string.Join("; ", device.groupMembership.Where(g => g != null).Select(g => g.displayName).ToArray());
+				row.Cells["GroupsColumn"].Value = string.Join("; ", device.groupMembership.Select(g => g.displayName).ToArray());
 				row.Cells["ContainerColumn"].Value = device.ADparentDN;
 			}
 			this.endRefresh(currentName, "Device(s)");

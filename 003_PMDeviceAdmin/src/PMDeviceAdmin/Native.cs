@@ -197,10 +197,7 @@ namespace PMDeviceAdmin
 		{
 			foreach (Group group in device.groupMembership)
 			{
-				if (group != null)
-				{
-					group.Remove(device);
-				}
+				group.Remove(device);
 			}
 			foreach (Device other in list.devices)
 			{
