@@ -100,7 +100,7 @@ namespace Nortalia.PageMaster
                     }
                     // Each record starts with a little-endian version number that decides which
                     // optional fields come next.
-                    version = (short)BitConverter.ToInt16(buffer, 0);
+                    version = BitConverter.ToInt16(buffer, 0);
 
                     // Records of version 3 or later carry an extra 4-byte pages-per-call value
                     // before the other fields.
@@ -130,7 +130,7 @@ namespace Nortalia.PageMaster
                         }
                         // String fields are a 2-byte length followed by that many bytes, and the
                         // length counts a trailing terminator byte.
-                        fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                        fieldLength = BitConverter.ToInt16(buffer, 0);
                         result = file.Read(buffer, 0, fieldLength);
                         if (result != fieldLength)
                         {
@@ -151,7 +151,7 @@ namespace Nortalia.PageMaster
                     }
                     // The same length-prefixed layout and terminator rule apply to every string
                     // field that follows.
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -167,7 +167,7 @@ namespace Nortalia.PageMaster
                         // Not as many bytes that are expected so we leave.
                         break;
                     }
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -184,7 +184,7 @@ namespace Nortalia.PageMaster
                         break;
                     }
                     // A fixed 2-byte integer with no length prefix.
-                    service.legacyEXMaxLength = (short)BitConverter.ToInt16(buffer, 0);
+                    service.legacyEXMaxLength = BitConverter.ToInt16(buffer, 0);
 
                     // Read the displayName field in the file...
                     result = file.Read(buffer, 0, 2);
@@ -193,7 +193,7 @@ namespace Nortalia.PageMaster
                         // Not as many bytes that are expected so we leave.
                         break;
                     }
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -210,7 +210,7 @@ namespace Nortalia.PageMaster
                         // Not as many bytes that are expected so we leave.
                         break;
                     }
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -226,7 +226,7 @@ namespace Nortalia.PageMaster
                         // Not as many bytes that are expected so we leave.
                         break;
                     }
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -242,7 +242,7 @@ namespace Nortalia.PageMaster
                         // Not as many bytes that are expected so we leave.
                         break;
                     }
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -258,7 +258,7 @@ namespace Nortalia.PageMaster
                         // Not as many bytes that are expected so we leave.
                         break;
                     }
-                    fieldLength = (short)BitConverter.ToInt16(buffer, 0);
+                    fieldLength = BitConverter.ToInt16(buffer, 0);
                     result = file.Read(buffer, 0, fieldLength);
                     if (result != fieldLength)
                     {
@@ -276,7 +276,7 @@ namespace Nortalia.PageMaster
                     }
                     // The 2-byte code ends the record; the next read starts the following record's
                     // version field.
-                    service.legacyEXCode = (short)BitConverter.ToInt16(buffer, 0);
+                    service.legacyEXCode = BitConverter.ToInt16(buffer, 0);
 
             		// Search through our list of Service Providers to see if it is already in the list.
                     if (FindServiceProviderByName(service.displayName) == null)
