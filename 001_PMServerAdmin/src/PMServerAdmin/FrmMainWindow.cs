@@ -302,57 +302,57 @@ namespace PMServerAdmin
             }
             // Rows always carry a Connector in Tag, as set in refreshViewDevices.
             Connector cx = (Connector)this.radGridView1.CurrentRow.Tag;
-            if (cx.type == 5 && cx.majorVersion == 1)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2013 && cx.majorVersion == 1)
             {
                 FrmPMEX2013v1Properties form = new FrmPMEX2013v1Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 3 && cx.majorVersion == 1)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2010 && cx.majorVersion == 1)
             {
                 FrmPMEX2010v1Properties form = new FrmPMEX2010v1Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 3 && cx.majorVersion == 2)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2010 && cx.majorVersion == 2)
             {
                 FrmPMEX2010v2Properties form = new FrmPMEX2010v2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 2 && cx.majorVersion == 1)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2007 && cx.majorVersion == 1)
             {
                 FrmPMEX2007v1Properties form = new FrmPMEX2007v1Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 2 && cx.majorVersion == 2)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2007 && cx.majorVersion == 2)
             {
                 FrmPMEX2007v2Properties form = new FrmPMEX2007v2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 2 && cx.majorVersion == 3)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2007 && cx.majorVersion == 3)
             {
                 FrmPMEX2007v3Properties form = new FrmPMEX2007v3Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 1 && cx.majorVersion == 12)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2003 && cx.majorVersion == 12)
             {
                 FrmPMEX2007v2Properties form = new FrmPMEX2007v2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 1 && cx.majorVersion == 11)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2003 && cx.majorVersion == 11)
             {
                 FrmPMEX2003v11Properties form = new FrmPMEX2003v11Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 1 && cx.majorVersion == 10)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2003 && cx.majorVersion == 10)
             {
                 FrmPMEX2003v10Properties form = new FrmPMEX2003v10Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 4 && cx.majorVersion == 2)
+            if (cx.type == Connector.CONNECTOR_TYPE_SV && cx.majorVersion == 2)
             {
                 FrmPMSVv2Properties form = new FrmPMSVv2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 4 && cx.majorVersion == 3)
+            if (cx.type == Connector.CONNECTOR_TYPE_SV && cx.majorVersion == 3)
             {
                 FrmPMSVv2Properties form = new FrmPMSVv2Properties(cx);
                 form.ShowDialog();
@@ -520,9 +520,9 @@ namespace PMServerAdmin
             }
             Connector cx = (Connector)this.radGridView1.CurrentRow.Tag;
 
-            // Type 4 servers have no reminder configuration, so the rescan is refused for them
+            // PageMaster/sv servers have no reminder configuration, so the rescan is refused for them
             // with a warning.
-            if (cx.type == 4) {
+            if (cx.type == Connector.CONNECTOR_TYPE_SV) {
                 MessageBox.Show(
                     "Reminder configuration applies only to PageMaster/ex connectors.",
                     Application.ProductName,
@@ -598,57 +598,57 @@ namespace PMServerAdmin
                 return;
             }
             Connector cx = (Connector)this.radGridView1.CurrentRow.Tag;
-            if (cx.type == 5 && cx.majorVersion == 1)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2013 && cx.majorVersion == 1)
             {
                 FrmPMEX2013v1Properties form = new FrmPMEX2013v1Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 3 && cx.majorVersion == 1)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2010 && cx.majorVersion == 1)
             {
                 FrmPMEX2010v1Properties form = new FrmPMEX2010v1Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 3 && cx.majorVersion == 2)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2010 && cx.majorVersion == 2)
             {
                 FrmPMEX2010v2Properties form = new FrmPMEX2010v2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 2 && cx.majorVersion == 1)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2007 && cx.majorVersion == 1)
             {
                 FrmPMEX2007v1Properties form = new FrmPMEX2007v1Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 2 && cx.majorVersion == 2)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2007 && cx.majorVersion == 2)
             {
                 FrmPMEX2007v2Properties form = new FrmPMEX2007v2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 2 && cx.majorVersion == 3)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2007 && cx.majorVersion == 3)
             {
                 FrmPMEX2007v3Properties form = new FrmPMEX2007v3Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 1 && cx.majorVersion == 12)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2003 && cx.majorVersion == 12)
             {
                 FrmPMEX2007v2Properties form = new FrmPMEX2007v2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 1 && cx.majorVersion == 11)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2003 && cx.majorVersion == 11)
             {
                 FrmPMEX2003v11Properties form = new FrmPMEX2003v11Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 1 && cx.majorVersion == 10)
+            if (cx.type == Connector.CONNECTOR_TYPE_EX2003 && cx.majorVersion == 10)
             {
                 FrmPMEX2003v10Properties form = new FrmPMEX2003v10Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 4 && cx.majorVersion == 2)
+            if (cx.type == Connector.CONNECTOR_TYPE_SV && cx.majorVersion == 2)
             {
                 FrmPMSVv2Properties form = new FrmPMSVv2Properties(cx);
                 form.ShowDialog();
             }
-            if (cx.type == 4 && cx.majorVersion == 3)
+            if (cx.type == Connector.CONNECTOR_TYPE_SV && cx.majorVersion == 3)
             {
                 FrmPMSVv2Properties form = new FrmPMSVv2Properties(cx);
                 form.ShowDialog();
