@@ -35,13 +35,13 @@ namespace PageMaster.Tests
                 {
                     Field<TextBox>(form, "textBoxDisplayName").Text = "Device Test 11";
                     Field<TextBox>(form, "textBoxPIN").Text = "7011";
-                    Field<TextBox>(form, "textBoxDepartment").Text = "Issue 11";
+                    Field<TextBox>(form, "textBoxDepartment").Text = "Paging Desk";
                     ComboBox providers = Field<ComboBox>(form, "comboBoxServiceProvider");
                     providers.SelectedItem = providers.Items.Cast<ServiceProviderListItem>().First(p => p.displayName == "Metro Paging");
                     Field<Button>(form, "buttonOK").PerformClick();
                 });
                 Call(window, "radMenuItemEditNewDevice_Click");
-                Assert.Equal("Issue 11", Attribute(dn, "department"));
+                Assert.Equal("Paging Desk", Attribute(dn, "department"));
                 Assert.Equal("stamped by test", Attribute(dn, "extensionAttribute5"));
                 Assert.StartsWith("PAGE:A//7011/", (string)Attribute(dn, "targetAddress"));
                 Assert.Contains("Device Test 11", Rows(window));
