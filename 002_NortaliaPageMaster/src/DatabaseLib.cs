@@ -902,10 +902,10 @@ namespace Nortalia.PageMaster
 
                 // Returns the failure as an HRESULT, and 0 on success. Devices added before the
                 // failure stay in the list.
-                return (Int32)Marshal.GetHRForException(ex);
+                return Marshal.GetHRForException(ex);
             }
 
-            return (Int32)0;
+            return 0;
         }
 
         /// <summary>
@@ -947,9 +947,9 @@ namespace Nortalia.PageMaster
             }
             catch (Exception ex)
             {
-                return (Int32)Marshal.GetHRForException(ex);
+                return Marshal.GetHRForException(ex);
             }
-            return (Int32)0;
+            return 0;
         }
     }
 

@@ -1122,7 +1122,7 @@ namespace Nortalia.PageMaster
             {
                 // The masks are parsed as hex. Unlike ADRecoverExtensionData, no check for an
                 // empty value is made here, so an empty field throws.
-                weekdayAvailability = ((uint)(Convert.ToUInt32(propertyData[13], 16)));
+                weekdayAvailability = Convert.ToUInt32(propertyData[13], 16);
             }
             if (propertyData.Length > 14)
             {
