@@ -19,7 +19,7 @@ namespace PMDeviceAdmin
 
 		public FrmMainWindow()
 		{
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				this.splashScreen = new FrmSplashScreen();
@@ -58,13 +58,13 @@ namespace PMDeviceAdmin
 				this.splashScreen.UpdateProgressBar(3);
 				Native.LoadDeviceList(this.deviceList);
 				this.splashScreen.UpdateProgressBar(4);
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
 				// If any step above throws, the form is disposed before the exception leaves the
 				// constructor.
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}

@@ -28,7 +28,7 @@ namespace PMDeviceAdmin
         /// </summary>
         public FrmProtocolAPNProperties(string addressPacket)
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 InitializeComponent();
@@ -38,11 +38,11 @@ namespace PMDeviceAdmin
                     string[] parts = addressPacket.Split(new char[] { ':' });
                     if (parts.Length > 0)
                     {
-                        // Any prefix other than "APN" returns early, with flag already set so the
+                        // Any prefix other than "APN" returns early, with constructed already set so the
                         // finally block keeps the form alive.
                         if (string.Compare(parts[0], "APN") != 0)
                         {
-                            flag = true;
+                            constructed = true;
                             return;
                         }
                         if (parts.Length > 1)
@@ -63,13 +63,13 @@ namespace PMDeviceAdmin
                         }
                     }
                 }
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                // Disposes only when construction threw partway, since every normal path sets flag
+                // Disposes only when construction threw partway, since every normal path sets constructed
                 // first.
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -213,14 +213,12 @@ namespace PMDeviceAdmin
         /// </summary>
         private void textBoxGatewayAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool flag = e.KeyChar == ':';
-            e.Handled = flag;
+            e.Handled = e.KeyChar == ':';
         }
 
         private void textBoxFeedbackAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool flag = e.KeyChar == ':';
-            e.Handled = flag;
+            e.Handled = e.KeyChar == ':';
         }
 
         /// <summary>
@@ -247,12 +245,12 @@ namespace PMDeviceAdmin
 
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            bool flag = false;
+            bool callBaseDispose = false;
             try
             {
                 if (disposing)
                 {
-                    flag = true;
+                    callBaseDispose = true;
                     if (components != null)
                     {
                         components.Dispose();
@@ -261,7 +259,7 @@ namespace PMDeviceAdmin
             }
             finally
             {
-                if (flag)
+                if (callBaseDispose)
                 {
                     base.Dispose(true);
                 }

@@ -22,7 +22,7 @@ namespace PMDeviceAdmin
 
         public FrmProtocolSMTPProperties(string addressPacket)
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 InitializeComponent();
@@ -34,11 +34,11 @@ namespace PMDeviceAdmin
                     string[] parts = addressPacket.Split(new char[] { ':' });
                     if (parts.Length > 0)
                     {
-                        // A packet for another protocol leaves every field empty; flag is set
+                        // A packet for another protocol leaves every field empty; constructed is set
                         // first so the finally block does not dispose the form.
                         if (string.Compare(parts[0], "SMTP") != 0)
                         {
-                            flag = true;
+                            constructed = true;
                             return;
                         }
                         if (parts.Length > 1)
@@ -57,13 +57,13 @@ namespace PMDeviceAdmin
                         }
                     }
                 }
-                flag = true;
+                constructed = true;
             }
             finally
             {
                 // Reached only when InitializeComponent or a field assignment throws, so a
                 // half-built form is disposed before the exception propagates.
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -205,12 +205,12 @@ namespace PMDeviceAdmin
         /// </summary>
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            bool flag = false;
+            bool callBaseDispose = false;
             try
             {
                 if (disposing)
                 {
-                    flag = true;
+                    callBaseDispose = true;
                     if (components != null)
                     {
                         components.Dispose();
@@ -219,7 +219,7 @@ namespace PMDeviceAdmin
             }
             finally
             {
-                if (flag)
+                if (callBaseDispose)
                 {
                     base.Dispose(true);
                 }
