@@ -63,12 +63,12 @@ namespace PMServerAdmin
         }
 
         /// <summary>
-        /// The columns must exist before refreshViewDevices writes cells by column name.
+        /// The columns must exist before refreshViewServers writes cells by column name.
         /// </summary>
         private void FrmMainWindow_Load(object sender, EventArgs e)
         {
             this.setViewConnectors();
-            this.refreshViewDevices();
+            this.refreshViewServers();
         }
 
         private void setViewConnectors() {
@@ -122,14 +122,14 @@ namespace PMServerAdmin
             addressTypeColumn.Width = 75;
             this.radGridView1.MasterTemplate.Columns.Add(addressTypeColumn);
 
-            var stepColumn = new GridViewTextBoxColumn();
-            stepColumn.Name = "StatusColumn";
-            stepColumn.HeaderText = "Status";
-            stepColumn.MaxLength = 20;
-            stepColumn.TextAlignment = ContentAlignment.TopLeft;
-            stepColumn.Width = 55;
-            stepColumn.IsVisible = true;                       
-            this.radGridView1.MasterTemplate.Columns.Add(stepColumn);
+            var statusColumn = new GridViewTextBoxColumn();
+            statusColumn.Name = "StatusColumn";
+            statusColumn.HeaderText = "Status";
+            statusColumn.MaxLength = 20;
+            statusColumn.TextAlignment = ContentAlignment.TopLeft;
+            statusColumn.Width = 55;
+            statusColumn.IsVisible = true;                       
+            this.radGridView1.MasterTemplate.Columns.Add(statusColumn);
 
             var statTotalSent = new GridViewDecimalColumn();
             statTotalSent.Name = "TotalSentColumn";
@@ -187,12 +187,12 @@ namespace PMServerAdmin
         }
 
 
-        private void refreshViewDevices()
+        private void refreshViewServers()
         {
 
             // The current row is captured before the update so that an existing selection is left
             // alone and only an empty selection gets a default below.
-            GridViewRowInfo fokuesRow = this.radGridView1.CurrentRow;
+            GridViewRowInfo focusedRow = this.radGridView1.CurrentRow;
             int ii;
 
             Cursor.Current = Cursors.WaitCursor;
@@ -245,7 +245,7 @@ namespace PMServerAdmin
             Cursor.Current = Cursors.Default;
             // A first row is made current only when nothing was current, so that Properties, View
             // Queue and the other actions have a target straight after startup.
-            if (fokuesRow == null && this.radGridView1.Rows.Count > 0)
+            if (focusedRow == null && this.radGridView1.Rows.Count > 0)
             {
                 this.radGridView1.CurrentRow = this.radGridView1.Rows[0];
             }
@@ -300,7 +300,7 @@ namespace PMServerAdmin
             {
                 return;
             }
-            // Rows always carry a Connector in Tag, as set in refreshViewDevices.
+            // Rows always carry a Connector in Tag, as set in refreshViewServers.
             Connector cx = (Connector)this.radGridView1.CurrentRow.Tag;
             if (cx.type == Connector.CONNECTOR_TYPE_EX2013 && cx.majorVersion == 1)
             {
@@ -497,7 +497,7 @@ namespace PMServerAdmin
 
         private void radButtonViewRefresh_Click(object sender, EventArgs e)
         {
-            this.refreshViewDevices();
+            this.refreshViewServers();
         }
 
         private void radButtonElement1_Click(object sender, EventArgs e)
@@ -568,7 +568,7 @@ namespace PMServerAdmin
                 cx.ResetStats();
                 // The grid is refreshed after the reset so the counts shown come from the reset
                 // values.
-                this.refreshViewDevices();
+                this.refreshViewServers();
 
                 MessageBox.Show(
                     string.Format("The statistics for {0} have been reset.", cx.displayName),
