@@ -299,15 +299,15 @@ namespace PMServerAdmin
         /// </summary>
         private void radButtonLoggingSQLBuild_Click(object sender, System.EventArgs e)
         {
-            Type vType;
-            Type oLinks;
-            object oLinksinst;
+            Type connectionType;
+            Type dataLinksType;
+            object dataLinks;
 
             try
             {
-                vType = Type.GetTypeFromProgID("ADODB.Connection");
-                oLinks = Type.GetTypeFromProgID("DataLinks");
-                oLinksinst = Activator.CreateInstance(oLinks);
+                connectionType = Type.GetTypeFromProgID("ADODB.Connection");
+                dataLinksType = Type.GetTypeFromProgID("DataLinks");
+                dataLinks = Activator.CreateInstance(dataLinksType);
 
                 if (radTextBoxLoggingSQLConnectionString.Text.Length > 0)
                 {
@@ -316,13 +316,13 @@ namespace PMServerAdmin
                         object connection;
                         object[] promptArgs = new object[1];
 
-                        connection = Activator.CreateInstance(vType);
+                        connection = Activator.CreateInstance(connectionType);
                         TypeDescriptor.GetProperties(connection)["ConnectionString"].SetValue(connection, radTextBoxLoggingSQLConnectionString.Text);
                         promptArgs[0] = connection;
                         // PromptEdit returns true when the user accepts. Only then is the edited
                         // string copied back; cancelling keeps the old text.
-                        if (Convert.ToBoolean(oLinks.InvokeMember("PromptEdit", System.Reflection.BindingFlags.Instance
-                            | System.Reflection.BindingFlags.InvokeMethod, null, oLinksinst, promptArgs)) == true)
+                        if (Convert.ToBoolean(dataLinksType.InvokeMember("PromptEdit", System.Reflection.BindingFlags.Instance
+                            | System.Reflection.BindingFlags.InvokeMethod, null, dataLinks, promptArgs)) == true)
                         {
                             radTextBoxLoggingSQLConnectionString.Text = TypeDescriptor.GetProperties(connection)["ConnectionString"].GetValue(connection).ToString();
                         }
@@ -340,8 +340,8 @@ namespace PMServerAdmin
 
                     // PromptNew returns null when the user cancels, which leaves the box
                     // unchanged.
-                    connection = oLinks.InvokeMember("PromptNew", System.Reflection.BindingFlags.Instance
-                        | System.Reflection.BindingFlags.InvokeMethod, null, oLinksinst, null);
+                    connection = dataLinksType.InvokeMember("PromptNew", System.Reflection.BindingFlags.Instance
+                        | System.Reflection.BindingFlags.InvokeMethod, null, dataLinks, null);
 
                     if (connection != null)
                     {

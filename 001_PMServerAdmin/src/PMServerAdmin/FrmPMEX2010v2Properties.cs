@@ -382,38 +382,36 @@ namespace PMServerAdmin
 
         private void radButtonLoggingSQLBuild_Click(object sender, EventArgs e)
         {
-            Type adoconType;
-            Type datalinkType;
-            object dataLinkObj;
+            Type dataLinksType;
+            Type connectionType;
+            object dataLinks;
             try
             {
-                // Going by the ProgIDs, datalinkType is the ADODB.Connection type and adoconType
-                // is the DataLinks prompt type. The calls below depend on that pairing.
-                datalinkType = Type.GetTypeFromProgID("ADODB.Connection");
-                adoconType = Type.GetTypeFromProgID("DataLinks");
+                connectionType = Type.GetTypeFromProgID("ADODB.Connection");
+                dataLinksType = Type.GetTypeFromProgID("DataLinks");
 
                 // Type.GetTypeFromProgID returns null when a ProgID is not registered, and
                 // Activator.CreateInstance then throws. The outer catch traces that and leaves the
                 // connection string as it was.
-                dataLinkObj = Activator.CreateInstance(adoconType);
+                dataLinks = Activator.CreateInstance(dataLinksType);
                 if (radTextBoxLoggingSQLConnectionString.Text.Length > 0)
                 {
-                    object tempdatalinkObj;
+                    object connection;
                     object[] parameter;
-                    object dr;
+                    object accepted;
                     try
                     {
                         // PromptEdit works on a Connection object, so the current string is loaded
                         // into a temporary ADODB.Connection. It is read back from that object only
                         // when the prompt returns true.
-                        tempdatalinkObj = Activator.CreateInstance(datalinkType);
-                        TypeDescriptor.GetProperties(tempdatalinkObj)["ConnectionString"].SetValue(tempdatalinkObj, radTextBoxLoggingSQLConnectionString.Text);
+                        connection = Activator.CreateInstance(connectionType);
+                        TypeDescriptor.GetProperties(connection)["ConnectionString"].SetValue(connection, radTextBoxLoggingSQLConnectionString.Text);
                         parameter = new object[1];
-                        parameter[0] = tempdatalinkObj;
-                        dr = adoconType.InvokeMember("PromptEdit", BindingFlags.InvokeMethod | BindingFlags.Instance, null, dataLinkObj, parameter);
-                        if (Convert.ToBoolean(dr))
+                        parameter[0] = connection;
+                        accepted = dataLinksType.InvokeMember("PromptEdit", BindingFlags.InvokeMethod | BindingFlags.Instance, null, dataLinks, parameter);
+                        if (Convert.ToBoolean(accepted))
                         {
-                            string newconnstr = TypeDescriptor.GetProperties(tempdatalinkObj)["ConnectionString"].GetValue(tempdatalinkObj).ToString();
+                            string newconnstr = TypeDescriptor.GetProperties(connection)["ConnectionString"].GetValue(connection).ToString();
                             radTextBoxLoggingSQLConnectionString.Text = newconnstr;
                         }
                     }
@@ -427,7 +425,7 @@ namespace PMServerAdmin
                 }
                 else if (radTextBoxLoggingSQLConnectionString.Text.Length == 0)
                 {
-                    object newConnectionObj = adoconType.InvokeMember("PromptNew", BindingFlags.InvokeMethod | BindingFlags.Instance, null, dataLinkObj, null);
+                    object newConnectionObj = dataLinksType.InvokeMember("PromptNew", BindingFlags.InvokeMethod | BindingFlags.Instance, null, dataLinks, null);
                     // A null result leaves the text box unchanged.
                     if (newConnectionObj != null)
                     {

@@ -955,8 +955,8 @@ namespace PMDeviceAdmin
 			try
 			{
 				Type connectionType = Type.GetTypeFromProgID("ADODB.Connection");
-				Type typeLink = Type.GetTypeFromProgID("DataLinks");
-				Object o = Activator.CreateInstance(typeLink);
+				Type dataLinksType = Type.GetTypeFromProgID("DataLinks");
+				Object dataLinks = Activator.CreateInstance(dataLinksType);
 
                 if (this.textBoxOLEDBConnectionString.Text.Length > 0)
 				{
@@ -968,7 +968,7 @@ namespace PMDeviceAdmin
 						Object[] oAry = new Object[1] {adoConnection};
 						// PromptEdit returns true only when the user confirms the dialog;
 						// otherwise the text box keeps its old value.
-						if (System.Convert.ToBoolean(typeLink.InvokeMember ("PromptEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, o, oAry) )) {
+						if (System.Convert.ToBoolean(dataLinksType.InvokeMember ("PromptEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, dataLinks, oAry) )) {
 							sConnectionString = TypeDescriptor.GetProperties (adoConnection)["ConnectionString"].GetValue(adoConnection).ToString();
 							this.textBoxOLEDBConnectionString.Text = sConnectionString;
 						}
@@ -981,7 +981,7 @@ namespace PMDeviceAdmin
 				}
 				else
 				{
-					Object oRetVal = typeLink.InvokeMember ("PromptNew", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, o, null);
+					Object oRetVal = dataLinksType.InvokeMember ("PromptNew", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, dataLinks, null);
 					// PromptNew returns null when the user cancels, and the text box then stays
 					// unchanged.
 					if (oRetVal!=null)
