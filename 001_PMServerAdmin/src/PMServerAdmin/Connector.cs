@@ -3002,7 +3002,7 @@ namespace PMServerAdmin
             {
                 DirectoryEntry dentry = new DirectoryEntry("LDAP://" + distinguishedName);
                 Encoding enc = Encoding.UTF8;
-                byte[] eit2 = enc.GetBytes(eit);
+                byte[] eitBytes = enc.GetBytes(eit);
 
                 // Clear then Add makes delivEITs hold exactly one value. The constructor parses
                 // the EIT only when the attribute has exactly one value, so a second value added
@@ -3011,7 +3011,7 @@ namespace PMServerAdmin
                 {
                     dentry.Properties["delivEITs"].Clear();
                 }
-                dentry.Properties["delivEITs"].Add(eit2);
+                dentry.Properties["delivEITs"].Add(eitBytes);
 
                 // The routes are rebuilt in full from routingList. All of them share the single
                 // addressType and the one Local: prefix, because those are stored once per

@@ -261,22 +261,22 @@ namespace PMServerAdmin
             this.radGridViewAddressSpaceRoutes.MasterTemplate.ShowRowHeaderColumn = false;
             this.radGridViewAddressSpaceRoutes.MasterTemplate.AllowColumnHeaderContextMenu = false;
 
-            GridViewTextBoxColumn column1 = new GridViewTextBoxColumn();
+            GridViewTextBoxColumn templateColumn = new GridViewTextBoxColumn();
             // "TemplateColumn" and "CostColumn" are the keys used by the add, edit and save code.
             // A rename must be made everywhere.
-            column1.Name = "TemplateColumn";
-            column1.HeaderText = "Address";
+            templateColumn.Name = "TemplateColumn";
+            templateColumn.HeaderText = "Address";
             // Route address templates typed into the grid are capped at 500 characters.
-            column1.MaxLength = 500;
-            column1.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
-            column1.Width = 273;
-            this.radGridViewAddressSpaceRoutes.MasterTemplate.Columns.Add(column1);
+            templateColumn.MaxLength = 500;
+            templateColumn.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
+            templateColumn.Width = 273;
+            this.radGridViewAddressSpaceRoutes.MasterTemplate.Columns.Add(templateColumn);
 
-            GridViewDecimalColumn column2 = new GridViewDecimalColumn();
-            column2.Name = "CostColumn";
-            column2.HeaderText = "Cost";
-            column2.Width = 40;
-            this.radGridViewAddressSpaceRoutes.MasterTemplate.Columns.Add(column2);
+            GridViewDecimalColumn costColumn = new GridViewDecimalColumn();
+            costColumn.Name = "CostColumn";
+            costColumn.HeaderText = "Cost";
+            costColumn.Width = 40;
+            this.radGridViewAddressSpaceRoutes.MasterTemplate.Columns.Add(costColumn);
 
             foreach (Route route in connector.routingList)
             {

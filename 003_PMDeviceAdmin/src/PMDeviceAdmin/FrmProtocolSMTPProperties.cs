@@ -170,12 +170,12 @@ namespace PMDeviceAdmin
         /// </summary>
         public string GetAddressPacket()
         {
-            string str = "0";
+            string tls = "0";
             if (checkBoxTLS.Checked)
             {
-                str = "1";
+                tls = "1";
             }
-            return string.Format("SMTP:{0}:{1}:{2}", textBoxAddressTemplate.Text, textBoxMaximumMessageLength.Text, str);
+            return string.Format("SMTP:{0}:{1}:{2}", textBoxAddressTemplate.Text, textBoxMaximumMessageLength.Text, tls);
         }
 
         private void textBoxMaximumMessageLength_TextChanged(object sender, EventArgs e)
