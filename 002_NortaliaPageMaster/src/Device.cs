@@ -635,7 +635,7 @@ namespace Nortalia.PageMaster
         /// Lists the names of the device types in legacy (CSV) format.
         /// </summary>
         public string[] deviceTypeCSVName =
-            new string[4] {
+            new string[PM_DEVICE_TYPE_COUNT] {
 					"PAGER_NUMERIC",
 					"PAGER_ALPHANUMERIC_1WAY",
 					"PAGER_ALPHANUMERIC_2WAY",
@@ -647,7 +647,7 @@ namespace Nortalia.PageMaster
         /// extension data attributes for legacy format.
         /// </summary>
         public string[] deviceTypeEXADName = 
-            new string[4] {
+            new string[PM_DEVICE_TYPE_COUNT] {
 					"Numeric",
 					"Alphanumeric",
 					"Alphanumeric",
@@ -659,7 +659,7 @@ namespace Nortalia.PageMaster
         /// target address attributes.
         /// </summary>
         public string[] deviceTypeAddressPrefix =
-            new string[4] {
+            new string[PM_DEVICE_TYPE_COUNT] {
 					"N",	// Numeric
 					"A",	// One-way alphanumeric
 					"T",	// Two-way alphanumeric
@@ -680,7 +680,7 @@ namespace Nortalia.PageMaster
         /// Lists the names of the device types in legacy (EXCSV) format.
         /// </summary>
         public string[] deviceTypeEXCSVName =
-            new string[4] {
+            new string[PM_DEVICE_TYPE_COUNT] {
 					"pagerNumeric",
 					"pagerAlphaOneWay",
 					"pagerAlphaTwoWay",
@@ -692,7 +692,7 @@ namespace Nortalia.PageMaster
         /// older software, which uses non-standard capitalization.
         /// </summary>
         public string[] deviceTypeEXLegacyCSVName =
-            new string[4] {
+            new string[PM_DEVICE_TYPE_COUNT] {
 					"Numeric",
 					"Alphanumeric",
 					"Alphanumeric",
@@ -721,7 +721,7 @@ namespace Nortalia.PageMaster
         /// Lists the names of the device types in PM4 files.
         /// </summary>
         public string[] deviceTypePM4Name =
-            new string[4] {
+            new string[PM_DEVICE_TYPE_COUNT] {
 					"PAGER_NUMERIC",
 					"PAGER_ALPHANUMERIC_1WAY",
 					"PAGER_ALPHANUMERIC_2WAY",
@@ -732,7 +732,7 @@ namespace Nortalia.PageMaster
         /// Lists the names of the message content settings in the PM4 file.
         /// </summary>
         public string[] deviceContentPM4Name =
-            new string[3] {
+            new string[PM_DEVICE_CONTENT_COUNT] {
 					"DEFAULT",
 					"PROMPT",
 					"CUSTOM"

@@ -77,7 +77,7 @@ namespace PMDeviceAdmin
             }
             textBoxPIN.Text = pDevice.singlePIN ? pDevice.PINTAP
                 : string.Join("~", new string[] { pDevice.PINTAP, pDevice.PINSNPP, pDevice.PINWCTP, pDevice.PINSMPP, pDevice.PINSMTP });
-            comboBoxType.SelectedIndex = pDevice.deviceType >= 0 && pDevice.deviceType < deviceTypeNames.Length ? pDevice.deviceType : 1;
+            comboBoxType.SelectedIndex = pDevice.deviceType >= 0 && pDevice.deviceType < deviceTypeNames.Length ? pDevice.deviceType : Device.PM_DEVICE_TYPE_PAGER_ALPHA_ONEWAY;
 
             textBoxStreet.Text = pDevice.ADstreetAddress;
             textBoxPOBox.Text = pDevice.ADpostOfficeBox;

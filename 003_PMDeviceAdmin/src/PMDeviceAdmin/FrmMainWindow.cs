@@ -892,7 +892,7 @@ namespace PMDeviceAdmin
 			string currentName = this.beginRefresh();
 			foreach (Device device in this.deviceList.devices)
 			{
-				int type = device.deviceType >= 0 && device.deviceType < 4 ? device.deviceType : 1;
+				int type = device.deviceType >= 0 && device.deviceType < Device.PM_DEVICE_TYPE_COUNT ? device.deviceType : Device.PM_DEVICE_TYPE_PAGER_ALPHA_ONEWAY;
 				GridViewRowInfo row = this.addRow(device, type, device.displayName);
 				ServiceProvider serviceProvider = this.deviceList.serviceProviders.FindServiceProviderByGUID(device.serviceProviderGUID);
 				row.Cells["TypeColumn"].Value = this.deviceTypeNames[type];
