@@ -612,18 +612,18 @@ namespace Nortalia.PageMaster
                                 break;
 
                             case "devicetype":
-                                Int32 indexex = Array.FindIndex<String>(device.deviceTypeEXCSVName, delegate(String s) { return s.Equals(fieldValue, StringComparison.CurrentCultureIgnoreCase); });
-                                if (indexex != -1)
+                                Int32 typeIndex = Array.FindIndex<String>(device.deviceTypeEXCSVName, delegate(String s) { return s.Equals(fieldValue, StringComparison.CurrentCultureIgnoreCase); });
+                                if (typeIndex != -1)
                                 {
-                                    device.deviceType = indexex;
+                                    device.deviceType = typeIndex;
                                 }
                                 break;
 
                             case "type":
-                                Int32 indexlex = Array.FindIndex<String>(device.deviceTypeEXLegacyCSVName, delegate(String s) { return s.Equals(fieldValue, StringComparison.CurrentCultureIgnoreCase); });
-                                if (indexlex != -1)
+                                Int32 legacyTypeIndex = Array.FindIndex<String>(device.deviceTypeEXLegacyCSVName, delegate(String s) { return s.Equals(fieldValue, StringComparison.CurrentCultureIgnoreCase); });
+                                if (legacyTypeIndex != -1)
                                 {
-                                    device.deviceType = indexlex;
+                                    device.deviceType = legacyTypeIndex;
                                 }
                                 break;
 
