@@ -51,11 +51,13 @@ public class CmdletTests
         string file = Path.GetTempFileName();
         File.WriteAllLines(file, new[] {
             "displayName,cn,parentDN,serviceProvider,primaryPIN,memberOf,ccTo",
+            "Hank Import,Hank Import,\"CN=Users,DC=pagemaster,DC=test\",Metro Paging,7003,,\"CN=Nobody Here,CN=Users,DC=pagemaster,DC=test\"",
             "Frank Import,Frank Import,\"CN=Users,DC=pagemaster,DC=test\",Metro Paging,7001,\"CN=On Call,CN=Users,DC=pagemaster,DC=test\",\"CN=Alice Alpha,CN=Users,DC=pagemaster,DC=test\"",
             "Gina Import,Gina Import,\"CN=Users,DC=pagemaster,DC=test\",Legacy Numeric,7002,,",
         });
         string frank = "LDAP://CN=Frank Import,CN=Users,DC=pagemaster,DC=test";
         string gina = "LDAP://CN=Gina Import,CN=Users,DC=pagemaster,DC=test";
+        string hank = "LDAP://CN=Hank Import,CN=Users,DC=pagemaster,DC=test";
         try
         {
             Assert.Empty(Run(new NewDevice { PrimaryServer = "localhost", ImportFrom = file }));
@@ -68,10 +70,11 @@ public class CmdletTests
             Assert.Contains("CN=On Call,CN=Users,DC=pagemaster,DC=test", entry.Properties["memberOf"].Cast<string>());
             Assert.Contains(new Guid("5eed0000-0000-4000-8000-000000000101").ToString(), (string)entry.Properties["forwardingAddress"].Value);
             Assert.StartsWith("PAGE:", (string)new DirectoryEntry(gina).Properties["targetAddress"].Value);
+            Assert.Null(new DirectoryEntry(hank).Properties["forwardingAddress"].Value);
         }
         finally
         {
-            foreach (string path in new[] { frank, gina })
+            foreach (string path in new[] { frank, gina, hank })
             {
                 if (DirectoryEntry.Exists(path)) new DirectoryEntry(path).DeleteTree();
             }

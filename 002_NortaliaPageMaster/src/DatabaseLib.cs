@@ -798,8 +798,7 @@ namespace Nortalia.PageMaster
                 }
                 // This second pass runs after every row is loaded, so a copy target imported from
                 // the same file is found by its DN. Other targets are read from the directory and
-                // added to the list; if that read fails, the entry below is still made from the
-                // DN.
+                // added to the list; if that read fails, no entry is made for that target.
                 foreach (deviceCCs cc in ccList)
                 {
                     Device device = this.FindByGuid(cc.guid);
@@ -818,6 +817,7 @@ namespace Nortalia.PageMaster
                                 }
                                 catch (Exception)
                                 {
+                                    ccDevice = null;
                                 }
                             }
                             if (ccDevice != null)
